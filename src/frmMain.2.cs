@@ -12,6 +12,56 @@ namespace Civ4XMLEditor {
   public partial class frmMain : Form {
     private string currentModPath = "";
     private string mainGameFolder = "";
+    private Dictionary<string, string> iniFile;
+    private bool iniFileChanged;
+    private XmlDocument globalTypes;
+    private XmlNamespaceManager globalTypesNS;
+    private XmlDocument artDefinesCivilization;
+    private XmlNamespaceManager artDefinesCivilizationNS;
+    private bool artDefinesCivilizationChanged;
+    private XmlDocument audio3DScripts;
+    private XmlNamespaceManager audio3DScriptsNS;
+    private XmlDocument buildingClassInfos;
+    private XmlNamespaceManager buildingClassInfosNS;
+    private XmlDocument civInfos;
+    private XmlNamespaceManager civInfosNS;
+    private bool civInfosChanged;
+    private XmlDocument civLeaderHeadInfos;
+    private XmlNamespaceManager civLeaderHeadInfosNS;
+    private XmlDocument gameInfoCivicInfos;
+    private XmlNamespaceManager gameInfoCivicInfosNS;
+    private XmlDocument interfaceColorVals;
+    private XmlNamespaceManager interfaceColorValsNS;
+    private bool interfaceColorValsChanged;
+    private XmlDocument interfacePlayerColorInfos;
+    private XmlNamespaceManager interfacePlayerColorInfosNS;
+    private bool interfacePlayerColorInfosChanged;
+    private XmlDocument textModInfos;
+    private XmlNamespaceManager textModInfosNS;
+    private bool textModInfosChanged;
+    private XmlDocument textBaseInfos;
+    private XmlNamespaceManager textBaseInfosNS;
+    private XmlDocument textModInfoCities;
+    private XmlNamespaceManager textModInfoCitiesNS;
+    private bool textModInfoCitiesChanged;
+    private XmlDocument textBaseInfoCities;
+    private XmlNamespaceManager textBaseInfoCitiesNS;
+    private XmlDocument textModInfoObjects;
+    private XmlNamespaceManager textModInfoObjectsNS;
+    private bool textModInfoObjectsChanged;
+    private XmlDocument textBaseInfoObjects;
+    private XmlNamespaceManager textBaseInfoObjectsNS;
+    private XmlDocument textModCivilopediaCivLeaders;
+    private XmlNamespaceManager textModCivilopediaCivLeadersNS;
+    private bool textModCivilopediaCivLeadersChanged;
+    private XmlDocument textBaseCivilopediaCivLeaders;
+    private XmlNamespaceManager textBaseCivilopediaCivLeadersNS;
+    private XmlDocument technologyTechInfos;
+    private XmlNamespaceManager technologyTechInfosNS;
+    private XmlDocument unitClassInfos;
+    private XmlNamespaceManager unitClassInfosNS;
+    private XmlDocument unitInfos;
+    private XmlNamespaceManager unitInfosNS;
 
     private string initialGovernmentCivic = "";
     private string initialLegalCivic = "";
@@ -33,14 +83,14 @@ namespace Civ4XMLEditor {
     private void frmMain_Load(object sender, EventArgs e) {
         // System folder
       string systemModFolder = Path.Combine(mainGameFolder, "Mods");
-      // GetDirectories throws if the Mods folder does not exist, which stops the rest of the form
-      // load, including the search in the user's documents folder.
-      foreach (string modFolder in Directory.GetDirectories(systemModFolder)) {
+      // A Mods folder that does not exist holds no mods, so the rest of the form load, including
+      // the search in the user's documents folder, still runs.
+      foreach (string modFolder in Directory.Exists(systemModFolder) ? Directory.GetDirectories(systemModFolder) : new string[0]) {
         cbxModName.Items.Add(modFolder);
       }
         // my game folder
       systemModFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), @"My Games\Sid Meier's Civilization 4\MODS");
-      foreach (string modFolder in Directory.GetDirectories(systemModFolder)) {
+      foreach (string modFolder in Directory.Exists(systemModFolder) ? Directory.GetDirectories(systemModFolder) : new string[0]) {
         cbxModName.Items.Add(modFolder);
       }
     }
@@ -65,6 +115,8 @@ namespace Civ4XMLEditor {
         // File.CreateText overwrites an existing ini of the same name. The ini is named after the
         // folder so that LoadModXML can find it again from the folder path.
         StreamWriter modData = File.CreateText(Path.Combine(systemModFolder, newMod.txtName.Text.Trim() + ".ini"));
+        // The game's ini files end their lines with CRLF, which LoadModXML splits on.
+        modData.NewLine = "\r\n";
         modData.WriteLine("");
         modData.WriteLine("[CONFIG]");
         modData.WriteLine("");
@@ -162,7 +214,7 @@ namespace Civ4XMLEditor {
             txtGenShortName.Text = txtGenNameKey.Text.Substring(a, b - a);
             // The derived short name is added to the ini data and the ini is marked as changed, so
             // it can be written back later.
-            iniFile.Add("ShortName", txtGenShortName.Text);
+            iniFile["ShortName"] = txtGenShortName.Text;
             iniFileChanged = true;
           }
         }
@@ -364,9 +416,9 @@ namespace Civ4XMLEditor {
       // *******  .ini file
       iniFile = new Dictionary<string, string>();
       // The ini file is expected to share its name with the mod folder, taken as everything after
-      // the last backslash. A path ending in a backslash would give an empty name and no ini would
-      // be found.
-      string iniName = currentModPath.Substring(currentModPath.LastIndexOf(@"\") + 1);
+      // the last directory separator. A path ending in a separator would give an empty name and no
+      // ini would be found.
+      string iniName = currentModPath.Substring(currentModPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
       if (File.Exists(Path.Combine(currentModPath, iniName + ".ini"))) {
         StreamReader iniData = File.OpenText(Path.Combine(currentModPath, iniName + ".ini"));
         string itemData = iniData.ReadToEnd();

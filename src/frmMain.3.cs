@@ -328,13 +328,14 @@ namespace Civ4XMLEditor
                 bool protect = false;
 
                 // The ini file is named after the mod folder, taken as the text after the last
-                // backslash. For example, a mod path ending in \Mods\MyMod gives MyMod.ini.
-                modFolderName = currentModPath.Substring(currentModPath.LastIndexOf(@"\") + 1);
+                // directory separator. For example, a mod path ending in \Mods\MyMod gives MyMod.ini.
+                modFolderName = currentModPath.Substring(currentModPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 if (!File.Exists(Path.Combine(currentModPath, modFolderName + ".ini")))
                 {
                     // A missing ini file is created fresh with a [CONFIG] section holding every
                     // known key.
                     StreamWriter writer = File.CreateText(Path.Combine(currentModPath, modFolderName + ".ini"));
+                    writer.NewLine = "\r\n";
                     writer.WriteLine("");
                     writer.WriteLine("[CONFIG]");
                     writer.WriteLine("");
@@ -488,7 +489,7 @@ namespace Civ4XMLEditor
 
         private void UpdateTextModInfos(string key, string value)
         {
-            UpdateText(textBaseInfos, textBaseInfosNS, textModInfos, textModInfosNS, ref textModInfosChanged, key, value);
+            UpdateText(textBaseInfos, textBaseInfosNS, ref textModInfos, ref textModInfosNS, ref textModInfosChanged, key, value);
         }
 
         private void txtGenShortName_TextChanged(object sender, EventArgs e)

@@ -16,8 +16,8 @@ namespace Civ4XMLEditor
 			
 			// The XPath is built by quoting list item text inside single quotes. A civilization or
 			// unit class name that contains an apostrophe would break the expression.
-			XmlNode civilizationData = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:Units", civInfosNS);
-			XmlNode civilizationDataUnit = civilizationData.SelectSingleNode("x:Unit[x:UnitClassType = '" + lbCivFreeUnits.SelectedItem.ToString() + "']", civInfosNS);
+			XmlNode civilizationData = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:FreeUnitClasses", civInfosNS);
+			XmlNode civilizationDataUnit = civilizationData.SelectSingleNode("x:FreeUnitClass[x:UnitClassType = '" + lbCivFreeUnits.SelectedItem.ToString() + "']", civInfosNS);
 			
 			// The node is removed from the document before the list item. The list entry is the
 			// key used to find the node, so both must go in the same step to stay in step.

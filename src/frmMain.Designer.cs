@@ -49,22 +49,38 @@ namespace Civ4XMLEditor
 		}
 		private void UpdateTextModInfoObjects(string key, string value)
 		{
-			UpdateText(textBaseInfoObjects, textBaseInfoObjectsNS, textModInfoObjects, textModInfoObjectsNS, ref textModInfoObjectsChanged, key, value);
+			UpdateText(textBaseInfoObjects, textBaseInfoObjectsNS, ref textModInfoObjects, ref textModInfoObjectsNS, ref textModInfoObjectsChanged, key, value);
 		}
 		private void txtCivDescriptionKey_TextChanged(object sender, EventArgs e)
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "Description", txtCivDescriptionKey.Text);
 		}
 		private void txtCivShortDescriptionKey_TextChanged(object sender, EventArgs e)
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "ShortDescription", txtCivShortDescriptionKey.Text);
 		}
 		private void txtCivAdjectiveKey_TextChanged(object sender, EventArgs e)
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "Adjective", txtCivAdjectiveKey.Text);
 		}
 		private void txtCivCivilopediaKey_TextChanged(object sender, EventArgs e)
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "Civilopedia", txtCivCivilopediaKey.Text);
 		}
 		private void txtCivDescription_TextChanged(object sender, EventArgs e)
@@ -85,14 +101,22 @@ namespace Civ4XMLEditor
 		}
 		private void UpdateTextModCivilopediaCivLeaders(string key, string value)
 		{
-			UpdateText(textBaseCivilopediaCivLeaders, textBaseCivilopediaCivLeadersNS, textModCivilopediaCivLeaders, textModCivilopediaCivLeadersNS, ref textModCivilopediaCivLeadersChanged, key, value);
+			UpdateText(textBaseCivilopediaCivLeaders, textBaseCivilopediaCivLeadersNS, ref textModCivilopediaCivLeaders, ref textModCivilopediaCivLeadersNS, ref textModCivilopediaCivLeadersChanged, key, value);
 		}
 		private void cbCivPlayable_CheckedChanged(object sender, EventArgs e)
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "bPlayable", Convert.ToInt32(cbCivPlayable.Checked).ToString());
 		}
 		private void cbCivAIPlayable_CheckedChanged(object sender, EventArgs e)
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "bAIPlayable", Convert.ToInt32(cbCivAIPlayable.Checked).ToString());
 		}
 		private void btnCivNewDefaultPlayerColorKey_Click(object sender, EventArgs e)
@@ -387,11 +411,15 @@ namespace Civ4XMLEditor
 		}
 		private void txtCivCity_TextChanged(object sender, EventArgs e)
 		{
+			if (lbCivCities.SelectedIndex < 0)
+			{
+				return;
+			}
 			UpdateTextModInfoCities(lbCivCities.SelectedItem.ToString(), txtCivCity.Text);
 		}
 		private void UpdateTextModInfoCities(string key, string value)
 		{
-			UpdateText(textBaseInfoCities, textBaseInfoCitiesNS, textModInfoCities, textModInfoCitiesNS, ref textModInfoCitiesChanged, key, value);
+			UpdateText(textBaseInfoCities, textBaseInfoCitiesNS, ref textModInfoCities, ref textModInfoCitiesNS, ref textModInfoCitiesChanged, key, value);
 		}
 		private void cbxCivArtStyle_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -469,7 +497,7 @@ namespace Civ4XMLEditor
 				artDefinesCivilizationChanged = true;
 			}
 		}
-		private void UpdateText(System.Xml.XmlDocument baseDoc, System.Xml.XmlNamespaceManager baseNS, System.Xml.XmlDocument modDoc, System.Xml.XmlNamespaceManager modNS, ref bool modChanged, string key, string value)
+		private void UpdateText(System.Xml.XmlDocument baseDoc, System.Xml.XmlNamespaceManager baseNS, ref System.Xml.XmlDocument modDoc, ref System.Xml.XmlNamespaceManager modNS, ref bool modChanged, string key, string value)
 		{
 			System.Xml.XmlNode textNode;
 			textNode = baseDoc.SelectSingleNode("/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']/x:English", baseNS);
@@ -513,6 +541,10 @@ namespace Civ4XMLEditor
 		}
 		private void lbCivFreeBuildings_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			if (lbCivFreeBuildings.SelectedIndex < 0)
+			{
+				return;
+			}
 			System.Xml.XmlNode civInfoNode = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']", civInfosNS);
 			System.Xml.XmlNode model = civInfoNode.SelectSingleNode("x:FreeBuildingClasses/x:FreeBuildingClass[x:BuildingClassType = '" + lbCivFreeBuildings.SelectedItem.ToString() + "']", civInfosNS);
 			cbCivFreeBuilding.Checked = Convert.ToBoolean(Convert.ToInt32(model.SelectSingleNode("x:bFreeBuildingClass", civInfosNS).InnerText));
@@ -548,6 +580,10 @@ namespace Civ4XMLEditor
 		}
 		private void cbCivFreeBuilding_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if (lbCivFreeBuildings.SelectedIndex < 0)
+			{
+				return;
+			}
 			System.Xml.XmlNode freeBuildingClassNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:FreeBuildingClasses", civInfosNS);
 			System.Xml.XmlNode freeBuildingClassNode = freeBuildingClassNodes.SelectSingleNode("x:FreeBuildingClass[x:BuildingClassType = '" + lbCivFreeBuildings.SelectedItem.ToString() + "']/x:bFreeBuildingClass", civInfosNS);
 			if (freeBuildingClassNode.InnerText != Convert.ToInt32(cbCivFreeBuilding.Checked).ToString())
