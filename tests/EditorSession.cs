@@ -48,10 +48,10 @@ namespace Civ4XMLEditor.Tests
 
 		public void Select(string listName, string item)
 		{
-			Control list = Find<Control>(listName);
+			ListControl list = Find<ListControl>(listName);
 			int index = list is ListBox ? ((ListBox)list).FindStringExact(item) : ((ComboBox)list).FindStringExact(item);
 			Assert.True(index >= 0, item + " is not in " + listName);
-			if (list is ListBox) { ((ListBox)list).SelectedIndex = index; } else { ((ComboBox)list).SelectedIndex = index; }
+			list.SelectedIndex = index;
 		}
 
 		public void SelectMod(string path)
