@@ -21,6 +21,8 @@ namespace Civ4XMLEditor.Tests
 				Assert.Equal("TXT_KEY_SAMPLE_CARTHAGE_DESC", session.Text("txtCivDescriptionKey"));
 				Assert.Equal("CIVIC_DESPOTISM", session.Text("cbxCivInitialGovernmentCivic"));
 				Assert.Equal("UNITCLASS_SETTLER", session.SavedCivilization("SAMPLE_CIVILIZATION_CARTHAGE", "x:FreeUnitClasses/x:FreeUnitClass/x:UnitClassType"));
+				Assert.Equal("BUILDINGCLASS_PALACE", session.SavedCivilization("SAMPLE_CIVILIZATION_CARTHAGE", "x:FreeBuildingClasses/x:FreeBuildingClass/x:BuildingClassType"));
+				Assert.Equal("CIVIC_DESPOTISMCIVIC_BARBARISMCIVIC_TRIBALISMCIVIC_DECENTRALIZATIONCIVIC_PAGANISM", session.SavedCivilization("SAMPLE_CIVILIZATION_CARTHAGE", "x:InitialCivics"));
 
 				session.Click("btnCivDelete");
 				Assert.Null(session.SavedCivilization("SAMPLE_CIVILIZATION_CARTHAGE", "x:Type"));
@@ -33,11 +35,15 @@ namespace Civ4XMLEditor.Tests
 		{
 			using (EditorSession session = EditorSession.OnCivilization("CIVILIZATION_EGYPT", "tpCivData"))
 			{
-				session.Find<TextBox>("txtCivAdjectiveKey").Text = "TXT_KEY_CIV_EGYPT_ADJ";
+				session.Find<TextBox>("txtCivDescriptionKey").Text = "TXT_KEY_CIV_NILE_DESC";
+				session.Find<TextBox>("txtCivShortDescriptionKey").Text = "TXT_KEY_CIV_NILE_SHORT_DESC";
+				session.Find<TextBox>("txtCivAdjectiveKey").Text = "TXT_KEY_CIV_NILE_ADJECTIVE";
+				session.Find<TextBox>("txtCivCivilopediaKey").Text = "TXT_KEY_CIV_NILE_PEDIA";
+				session.Find<CheckBox>("cbCivPlayable").Checked = false;
 				session.Find<CheckBox>("cbCivAIPlayable").Checked = false;
-				Assert.Equal("TXT_KEY_CIV_EGYPT_ADJ", session.SavedCivilization("CIVILIZATION_EGYPT", "x:Adjective"));
+				Assert.Equal("TXT_KEY_CIV_NILE_DESCTXT_KEY_CIV_NILE_SHORT_DESCTXT_KEY_CIV_NILE_ADJECTIVETXT_KEY_CIV_NILE_PEDIA", string.Concat(new[] { "Description", "ShortDescription", "Adjective", "Civilopedia" }.Select(key => session.SavedCivilization("CIVILIZATION_EGYPT", "x:" + key))));
+				Assert.Equal("0", session.SavedCivilization("CIVILIZATION_EGYPT", "x:bPlayable"));
 				Assert.Equal("0", session.SavedCivilization("CIVILIZATION_EGYPT", "x:bAIPlayable"));
-				Assert.Equal("1", session.SavedCivilization("CIVILIZATION_EGYPT", "x:bPlayable"));
 			}
 		}
 
@@ -47,21 +53,25 @@ namespace Civ4XMLEditor.Tests
 			using (EditorSession session = EditorSession.OnCivilization("CIVILIZATION_ROME", "tpCivArt"))
 			{
 				Assert.Equal("PLAYERCOLOR_PURPLE", session.Text("cbxCivDefaultPlayerColorKey"));
-				Assert.Equal("COLOR_PLAYER_WHITE", session.Text("cbxCivSecondaryColor"));
 				Assert.Equal(Color.FromArgb(255, 138, 0, 222), session.Find<Label>("lblCivPrimaryColor").BackColor);
+
+				session.Select("cbxCivDefaultPlayerColorKey", "PLAYERCOLOR_YELLOW");
+				Assert.Equal("COLOR_PLAYER_YELLOW COLOR_PLAYER_BLACK COLOR_PLAYER_YELLOW_TEXT", string.Join(" ", session.Text("cbxCivPrimaryColor"), session.Text("cbxCivSecondaryColor"), session.Text("cbxCivTextColor")));
+				Assert.Equal(new[] { Color.FromArgb(255, 255, 255, 0), Color.FromArgb(255, 0, 0, 0), Color.FromArgb(255, 255, 255, 128) }, new[] { "lblCivPrimaryColor", "lblCivSecondaryColor", "lblCivTextColor" }.Select(label => session.Find<Label>(label).BackColor));
+				Assert.Equal("PLAYERCOLOR_YELLOW", session.SavedCivilization("CIVILIZATION_ROME", "x:DefaultPlayerColor"));
 
 				EditorSession.Answer<frmNewName>(() => session.Click("btnCivNewDefaultPlayerColorKey"), dialog => dialog.txtName.Text += "RED", DialogResult.OK);
 				EditorSession.Answer<frmColorPopup>(() => session.Click("btnCivNewPrimaryColor"), dialog =>
 				{
+					Assert.False(dialog.txtName.ReadOnly);
 					dialog.txtName.Text += "RED";
-					dialog.CurrentColor = Color.FromArgb(255, 255, 0, 0);
+					dialog.CurrentColor = Color.FromArgb(128, 255, 64, 0);
 				}, DialogResult.OK);
 				session.Select("cbxCivSecondaryColor", "COLOR_PLAYER_BLACK");
 
 				Assert.Equal("SAMPLE_PLAYERCOLOR_RED", session.SavedCivilization("CIVILIZATION_ROME", "x:DefaultPlayerColor"));
-				Assert.Equal("SAMPLE_COLOR_PLAYER_RED", session.Saved("Interface/CIV4PlayerColorInfos.xml", "//x:PlayerColorInfo[x:Type = 'SAMPLE_PLAYERCOLOR_RED']/x:ColorTypePrimary"));
-				Assert.Equal("COLOR_PLAYER_BLACK", session.Saved("Interface/CIV4PlayerColorInfos.xml", "//x:PlayerColorInfo[x:Type = 'SAMPLE_PLAYERCOLOR_RED']/x:ColorTypeSecondary"));
-				Assert.Equal("1.000", session.Saved("Interface/CIV4ColorVals.xml", "//x:ColorVal[x:Type = 'SAMPLE_COLOR_PLAYER_RED']/x:fRed"));
+				Assert.Equal("SAMPLE_PLAYERCOLOR_REDSAMPLE_COLOR_PLAYER_REDCOLOR_PLAYER_BLACK", session.Saved("Interface/CIV4PlayerColorInfos.xml", "//x:PlayerColorInfo[x:Type = 'SAMPLE_PLAYERCOLOR_RED']"));
+				Assert.Equal("SAMPLE_COLOR_PLAYER_RED1.0000.2510.0000.502", session.Saved("Interface/CIV4ColorVals.xml", "//x:ColorVal[x:Type = 'SAMPLE_COLOR_PLAYER_RED']"));
 			}
 		}
 
@@ -176,7 +186,9 @@ namespace Civ4XMLEditor.Tests
 			{
 				Assert.Equal("AS3D_ROME_SELECT", session.Text("cbxCivSelectionSound"));
 				Assert.DoesNotContain("AS3D_UN_CHARIOT_MOVE", session.Find<ComboBox>("cbxCivActionSound").Items.Cast<string>());
+				session.Select("cbxCivSelectionSound", "AS3D_EGYPT_SELECT");
 				session.Select("cbxCivActionSound", "AS3D_EGYPT_ORDER");
+				Assert.Equal("AS3D_EGYPT_SELECT", session.SavedCivilization("CIVILIZATION_ROME", "x:CivilizationSelectionSound"));
 				Assert.Equal("AS3D_EGYPT_ORDER", session.SavedCivilization("CIVILIZATION_ROME", "x:CivilizationActionSound"));
 			}
 		}
