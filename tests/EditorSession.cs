@@ -83,7 +83,8 @@ namespace Civ4XMLEditor.Tests
 		}
 
 		/// <summary>
-		/// Runs an action that opens a dialog of type T, and answers that dialog from a timer.
+		/// Runs an action that opens a dialog of type T, and answers that dialog from a timer. T as Form
+		/// answers a message box.
 		/// </summary>
 		public static void Answer<T>(Action open, Action<T> fill, DialogResult result) where T : Form
 		{
@@ -93,7 +94,7 @@ namespace Civ4XMLEditor.Tests
 				timer.Interval = 50;
 				timer.Tick += (sender, e) =>
 				{
-					T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+					T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Modal);
 					if (dialog == null) { return; }
 					timer.Stop();
 					fill(dialog);

@@ -94,6 +94,25 @@ namespace Civ4XMLEditor.Tests
 		}
 
 		[Fact]
+		public void ExitAsksToSaveChangesAndCancelKeepsTheEditorOpen()
+		{
+			using (EditorSession session = new EditorSession())
+			{
+				string iniPath = Path.Combine(session.ModPath("SampleMod"), "SampleMod.ini");
+				session.SelectMod(session.ModPath("SampleMod"));
+				session.Find<CheckBox>("cbGenSinglePlayerOnly").Checked = true;
+
+				EditorSession.Answer<Form>(() => session.Menu("exitToolStripMenuItem"), prompt => Assert.Equal("Do you want to save before closing?", prompt.Text), DialogResult.Cancel);
+				Assert.False(session.Form.IsDisposed);
+				Assert.Contains("SinglePlayerOnly = 0", File.ReadAllText(iniPath));
+
+				EditorSession.Answer<Form>(() => session.Menu("exitToolStripMenuItem"), prompt => { }, DialogResult.Yes);
+				Assert.True(session.Form.IsDisposed);
+				Assert.Contains("SinglePlayerOnly = 1", File.ReadAllText(iniPath));
+			}
+		}
+
+		[Fact]
 		public void SavingAModWithoutIniCreatesOne()
 		{
 			using (EditorSession session = new EditorSession("Bare"))
