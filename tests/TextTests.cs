@@ -16,7 +16,7 @@ namespace Civ4XMLEditor.Tests
 				session.SelectCivilization("CIVILIZATION_ROME", "tpCivData");
 				session.Find<TextBox>("txtCivDescription").Text = "Roman Republic";
 				session.Find<TextBox>("txtCivCivilopedia").Text = "Rome, as the sample mod tells it.";
-				session.Find<TabControl>("tabControl2").SelectedTab = session.Find<TabPage>("tpCivCities");
+				session.SelectCivilization("CIVILIZATION_ROME", "tpCivCities");
 				session.Select("lbCivCities", "TXT_KEY_CITY_NAME_ANTIUM");
 				session.Find<TextBox>("txtCivCity").Text = "Anzio";
 
@@ -32,7 +32,7 @@ namespace Civ4XMLEditor.Tests
 				Assert.Equal("Roman Republic", session.Text("txtCivDescription"));
 				Assert.Equal("Rome", session.Text("txtCivShortDescription"));
 				Assert.Equal("Rome, as the sample mod tells it.", session.Text("txtCivCivilopedia"));
-				session.Find<TabControl>("tabControl2").SelectedTab = session.Find<TabPage>("tpCivCities");
+				session.SelectCivilization("CIVILIZATION_ROME", "tpCivCities");
 				session.Select("lbCivCities", "TXT_KEY_CITY_NAME_ANTIUM");
 				Assert.Equal("Anzio", session.Text("txtCivCity"));
 			}
