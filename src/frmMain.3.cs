@@ -278,6 +278,7 @@ namespace Civ4XMLEditor
         /// </summary>
         private void UpdateIniFile(string key, string value)
         {
+            if (iniFile == null) { return; }
             if (iniFile.ContainsKey(key))
             {
                 if (iniFile[key] != value)
@@ -359,9 +360,11 @@ namespace Civ4XMLEditor
 
                     foreach (KeyValuePair<string, string> iniRec in iniFile)
                     {
-                        // Keys are matched as plain text in the form "Key = ", so the ini must use
-                        // exactly one space on each side of the equals sign for a key to be found.
-                        start = iniText.IndexOf(iniRec.Key + " = ");
+                        // Keys are matched as plain text in the form "Key = " at the start of a line, so
+                        // "Name" is not found inside "ShortName", and the ini must use exactly one space
+                        // on each side of the equals sign for a key to be found. The added line break
+                        // moves the text on by one, so start is still the key's position.
+                        start = ("\n" + iniText).IndexOf("\n" + iniRec.Key + " = ");
                         if (start < 0)
                         {
                             // A key that is not yet in the file is appended on its own line at the
@@ -520,6 +523,7 @@ namespace Civ4XMLEditor
 
         private void btnCivAdd_Click(object sender, EventArgs e)
         {
+            if (civInfos == null) { return; }
             frmNewName frmNn = new frmNewName();
             frmNn.PropName = "Civilization";
             // Give them an obvious starting point with CIVILIZATION_ at the start.

@@ -9,7 +9,7 @@ namespace Civ4XMLEditor
 	{
 		private void btnCivRemoveFromFreeUnits_Click(object sender, System.EventArgs e)
 		{
-			if (lbCivFreeUnits.SelectedIndex < 0)
+			if (lbCivFreeUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -32,7 +32,7 @@ namespace Civ4XMLEditor
 		}
 		private void lbCivUniqueUnits_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (lbCivUniqueUnits.SelectedIndex < 0)
+			if (lbCivUniqueUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -64,7 +64,7 @@ namespace Civ4XMLEditor
 		
 		private void cbxCivSpecialUnit_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (lbCivUniqueUnits.SelectedIndex < 0)
+			if (lbCivUniqueUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -84,7 +84,7 @@ namespace Civ4XMLEditor
 		}
 		private void lbCivFreeUnits_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (lbCivFreeUnits.SelectedIndex < 0)
+			if (lbCivFreeUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -101,7 +101,7 @@ namespace Civ4XMLEditor
 		
 		private void nudCivHowManyFreeUnits_ValueChanged(object sender, System.EventArgs e)
 		{
-			if (lbCivFreeUnits.SelectedIndex < 0)
+			if (lbCivFreeUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -120,7 +120,7 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivAddToFreeTechnologies_Click(object sender, System.EventArgs e)
 		{
-			if (lbCivTechnologies.SelectedIndex < 0)
+			if (lbCivTechnologies.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -140,7 +140,7 @@ namespace Civ4XMLEditor
 		
 		private void btnCivRemoveFromFreeTechnologies_Click(object sender, System.EventArgs e)
 		{
-			if (lbCivFreeTechnologies.SelectedIndex < 0)
+			if (lbCivFreeTechnologies.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -157,7 +157,7 @@ namespace Civ4XMLEditor
 		}
 		private void lbCivFreeTechnologies_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (lbCivFreeTechnologies.SelectedIndex < 0)
+			if (lbCivFreeTechnologies.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -172,7 +172,7 @@ namespace Civ4XMLEditor
 		
 		private void cbCivFreeTechnology_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (lbCivFreeTechnologies.SelectedIndex < 0)
+			if (lbCivFreeTechnologies.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -244,6 +244,10 @@ namespace Civ4XMLEditor
 		
 		private void UpdateInitialCivics()
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			XmlNode civilizationData = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:InitialCivics", civInfosNS);
 			
 			// Clearing the node and rebuilding it writes all five CivicType entries in a fixed
@@ -314,6 +318,10 @@ namespace Civ4XMLEditor
 
 		private void UpdateAnarchyCivics()
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			XmlNode civilizationData = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:AnarchyCivics", civInfosNS);
 			
 			// This follows the same rule as the initial civics. All five anarchy CivicType entries
@@ -331,7 +339,7 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivAddToSelectedLeaders_Click(object sender, System.EventArgs e)
 		{
-			if (lbCivLeaders.SelectedIndex < 0)
+			if (lbCivLeaders.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -351,7 +359,7 @@ namespace Civ4XMLEditor
 		
 		private void btnCivRemoveFromSelectedLeaders_Click(object sender, System.EventArgs e)
 		{
-			if (lbCivSelectedLeaders.SelectedIndex < 0)
+			if (lbCivSelectedLeaders.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -368,7 +376,7 @@ namespace Civ4XMLEditor
 		}
 		private void lbCivSelectedLeaders_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (lbCivSelectedLeaders.SelectedIndex < 0)
+			if (lbCivSelectedLeaders.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -383,7 +391,7 @@ namespace Civ4XMLEditor
 		
 		private void cbCivAvailableLeader_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (lbCivSelectedLeaders.SelectedIndex < 0)
+			if (lbCivSelectedLeaders.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -402,13 +410,19 @@ namespace Civ4XMLEditor
 		}
 		private void cbxCivSelectionSound_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			// UpdateCivInfos is called with the selected civilization's Type as the key. It needs
-			// lbCivilizations to have a selection, because SelectedItem is dereferenced here.
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "CivilizationSelectionSound", cbxCivSelectionSound.Text);
 		}
 		
 		private void cbxCivActionSound_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "CivilizationActionSound", cbxCivActionSound.Text);
 		}
 		private void aboutToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -416,6 +430,7 @@ namespace Civ4XMLEditor
 			frmAboutBox frm = new frmAboutBox();
 			
 			frm.ShowDialog();
+			frm.Dispose();
 		}
 	}
 }

@@ -5,6 +5,10 @@ namespace Civ4XMLEditor
 	{
 		private void cbxCivDefaultPlayerColorKey_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "DefaultPlayerColor", cbxCivDefaultPlayerColorKey.Text);
 			
 			System.Xml.XmlNode playerColorInfoNode = interfacePlayerColorInfos.SelectSingleNode("/x:Civ4PlayerColorInfos/x:PlayerColorInfos/x:PlayerColorInfo[x:Type = '" + cbxCivDefaultPlayerColorKey.Text + "']", interfacePlayerColorInfosNS);
@@ -30,6 +34,10 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivDelete_Click(object sender, EventArgs e)
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			System.Xml.XmlNode civInfoNodes, civInfoNode;
 			string civName = lbCivilizations.SelectedItem.ToString();
 			civInfoNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos", civInfosNS);
@@ -121,6 +129,10 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivNewDefaultPlayerColorKey_Click(object sender, EventArgs e)
 		{
+			if (interfacePlayerColorInfos == null)
+			{
+				return;
+			}
 			frmNewName frmNewOne = new frmNewName();
 			frmNewOne.PropName = "Default Player Color Key";
 			if (txtGenShortName.Text.Length > 0)
@@ -150,6 +162,7 @@ namespace Civ4XMLEditor
                 
 				cbxCivDefaultPlayerColorKey.SelectedIndex = index;
 			}
+			frmNewOne.Dispose();
 		}
 		private void cbxCivPrimaryColor_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -195,7 +208,7 @@ namespace Civ4XMLEditor
 		}
 		private void UpdateInterfacePlayerColorInfos(string colorName, string key, string value)
 		{
-            if (colorName == "")
+            if (colorName == "" || value == "")
             {
                 return;
             }
@@ -259,6 +272,10 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivNewPrimaryColor_Click(object sender, EventArgs e)
 		{
+			if (interfaceColorVals == null)
+			{
+				return;
+			}
 			frmColorPopup frmColorPopup = new frmColorPopup();
 
 			frmColorPopup.CurrentColor = System.Drawing.Color.White;
@@ -288,6 +305,10 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivNewSecondaryColor_Click(object sender, EventArgs e)
 		{
+			if (interfaceColorVals == null)
+			{
+				return;
+			}
 			frmColorPopup frmColorPopup = new frmColorPopup();
 			
 			frmColorPopup.CurrentColor = System.Drawing.Color.White;
@@ -317,6 +338,10 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivNewTextColor_Click(object sender, EventArgs e)
 		{
+			if (interfaceColorVals == null)
+			{
+				return;
+			}
 			frmColorPopup frmColorPopup = new frmColorPopup();
 			
 			frmColorPopup.CurrentColor = System.Drawing.Color.White;
@@ -346,8 +371,12 @@ namespace Civ4XMLEditor
 		}
 		private void UpdateInterfaceColorVals(string colorName, System.Drawing.Color newColor)
 		{
+			if (interfaceColorVals == null)
+			{
+				return;
+			}
 			System.Xml.XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + colorName + "']", interfaceColorValsNS);
-			if (ConvertColorNodeToColor(colorValNode) != newColor)
+			if (colorValNode != null && ConvertColorNodeToColor(colorValNode) != newColor)
 			{
 				double val;
 				val = (Convert.ToDouble(newColor.R) / 255d);
@@ -384,6 +413,10 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivCityAdd_Click(object sender, EventArgs e)
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			frmNewName frmNewOne = new frmNewName();
 			frmNewOne.PropName = "City";
 			if (txtGenShortName.Text.Length > 0)
@@ -408,6 +441,7 @@ namespace Civ4XMLEditor
                 
 				civInfosChanged = true;
 			}
+			frmNewOne.Dispose();
 		}
 		private void txtCivCity_TextChanged(object sender, EventArgs e)
 		{
@@ -423,10 +457,18 @@ namespace Civ4XMLEditor
 		}
 		private void cbxCivArtStyle_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "ArtStyleType", cbxCivArtStyle.Text);
 		}
 		private void cbxCivArtDefineKey_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			if (lbCivilizations.SelectedIndex < 0)
+			{
+				return;
+			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "ArtDefineTag", cbxCivArtDefineKey.Text);
 			
 			System.Xml.XmlNode artDefineCivilizationNode = artDefinesCivilization.SelectSingleNode("/x:Civ4ArtDefines/x:CivilizationArtInfos/x:CivilizationArtInfo[x:Type = '" + cbxCivArtDefineKey.Text + "']", artDefinesCivilizationNS);
@@ -446,6 +488,10 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivNewArtDefineKey_Click(object sender, EventArgs e)
 		{
+			if (artDefinesCivilization == null)
+			{
+				return;
+			}
 			frmNewName frmNewOne = new frmNewName();
 			frmNewOne.PropName = "Art Define Key";
 			if (txtGenShortName.Text.Length > 0)
@@ -474,6 +520,7 @@ namespace Civ4XMLEditor
                     
 				cbxCivArtDefineKey.SelectedIndex = index;
 			}
+			frmNewOne.Dispose();
 		}
 		private void txtCivArtDefineButton_TextChanged(object sender, System.EventArgs e)
 		{
@@ -499,11 +546,22 @@ namespace Civ4XMLEditor
 		}
 		private void UpdateText(System.Xml.XmlDocument baseDoc, System.Xml.XmlNamespaceManager baseNS, ref System.Xml.XmlDocument modDoc, ref System.Xml.XmlNamespaceManager modNS, ref bool modChanged, string key, string value)
 		{
+			if (baseDoc == null)
+			{
+				return;
+			}
 			System.Xml.XmlNode textNode;
 			textNode = baseDoc.SelectSingleNode("/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']/x:English", baseNS);
 			
 			if ((textNode != null) && (textNode.InnerText.Equals(value)))
 			{
+				//An earlier, different override of the game's text is removed, so no stale text is saved
+				System.Xml.XmlNode modTextNode = (modDoc == null) ? null : modDoc.SelectSingleNode("/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']/x:English", modNS);
+				if ((modTextNode != null) && (!modTextNode.InnerText.Equals(value)))
+				{
+					modTextNode.ParentNode.ParentNode.RemoveChild(modTextNode.ParentNode);
+					modChanged = true;
+				}
 				return;
 			}
 			if ((modDoc == null) && (value.Equals("")))
@@ -541,7 +599,7 @@ namespace Civ4XMLEditor
 		}
 		private void lbCivFreeBuildings_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (lbCivFreeBuildings.SelectedIndex < 0)
+			if (lbCivFreeBuildings.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -551,7 +609,7 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivAddToFreeBuildings_Click(object sender, System.EventArgs e)
 		{
-			if (lbCivBuildings.SelectedIndex < 0)
+			if (lbCivBuildings.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -566,7 +624,7 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivRemoveFromFreeBuildings_Click(object sender, System.EventArgs e)
 		{
-			if (lbCivFreeBuildings.SelectedIndex < 0)
+			if (lbCivFreeBuildings.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -580,7 +638,7 @@ namespace Civ4XMLEditor
 		}
 		private void cbCivFreeBuilding_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (lbCivFreeBuildings.SelectedIndex < 0)
+			if (lbCivFreeBuildings.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -594,7 +652,7 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivAddToUniqueUnits_Click(object sender, System.EventArgs e)
 		{
-			if (lbCivUnits.SelectedIndex < 0)
+			if (lbCivUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -609,7 +667,7 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivRemoveFromUniqueUnits_Click(object sender, System.EventArgs e)
 		{
-			if (lbCivUniqueUnits.SelectedIndex < 0)
+			if (lbCivUniqueUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
@@ -622,7 +680,7 @@ namespace Civ4XMLEditor
 		}
 		private void btnCivAddToFreeUnits_Click(object sender, System.EventArgs e)
 		{
-			if (lbCivUnits.SelectedIndex < 0)
+			if (lbCivUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}

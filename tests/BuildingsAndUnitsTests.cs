@@ -21,6 +21,7 @@ namespace Civ4XMLEditor.Tests
 				Assert.Equal("0", session.SavedCivilization("CIVILIZATION_ROME", "x:FreeBuildingClasses/x:FreeBuildingClass[x:BuildingClassType = 'BUILDINGCLASS_BARRACKS']/x:bFreeBuildingClass"));
 
 				session.Click("btnCivRemoveFromFreeBuildings");
+				session.Find<CheckBox>("cbCivFreeBuilding").Checked = true;
 				Assert.Null(session.SavedCivilization("CIVILIZATION_ROME", "x:FreeBuildingClasses/x:FreeBuildingClass[x:BuildingClassType = 'BUILDINGCLASS_BARRACKS']"));
 				Assert.Equal("1", session.SavedCivilization("CIVILIZATION_ROME", "x:FreeBuildingClasses/x:FreeBuildingClass[x:BuildingClassType = 'BUILDINGCLASS_PALACE']/x:bFreeBuildingClass"));
 				Assert.Equal(new[] { "BUILDINGCLASS_PALACE" }, session.Find<ListBox>("lbCivFreeBuildings").Items.Cast<string>());

@@ -31,6 +31,60 @@ namespace Civ4XMLEditor.Tests
 		}
 
 		[Fact]
+		public void ControlsStillShowingADeletedCivilizationChangeNothing()
+		{
+			using (EditorSession session = EditorSession.OnCivilization("CIVILIZATION_ROME", "tpCivUnits"))
+			{
+				session.Select("lbCivUniqueUnits", "UNITCLASS_SWORDSMAN");
+				session.Click("btnCivDelete");
+				string egypt = session.SavedCivilization("CIVILIZATION_EGYPT", ".");
+				session.Click("btnCivDelete");
+
+				session.Select("cbxCivSpecialUnit", "UNIT_SWORDSMAN");
+				session.Select("lbCivUnits", "UNITCLASS_CHARIOT");
+				session.Click("btnCivAddToUniqueUnits");
+				session.Click("btnCivAddToFreeUnits");
+				session.Find<ListBox>("lbCivUniqueUnits").ClearSelected();
+				session.Select("lbCivUniqueUnits", "UNITCLASS_SWORDSMAN");
+				session.Click("btnCivRemoveFromUniqueUnits");
+				session.Select("lbCivFreeUnits", "UNITCLASS_SETTLER");
+				session.Find<NumericUpDown>("nudCivHowManyFreeUnits").Value += 1;
+				session.Click("btnCivRemoveFromFreeUnits");
+				session.ShowTab("tpCivArt");
+				session.Select("cbxCivDefaultPlayerColorKey", "PLAYERCOLOR_YELLOW");
+				session.Select("cbxCivArtStyle", "ARTSTYLE_ASIAN");
+				session.Select("cbxCivArtDefineKey", "ART_DEF_CIVILIZATION_EGYPT");
+				session.ShowTab("tpCivCities");
+				EditorSession.NoDialog(() => session.Click("btnCivCityAdd"));
+				session.ShowTab("tpCivBuildings");
+				session.Select("lbCivBuildings", "BUILDINGCLASS_BARRACKS");
+				session.Click("btnCivAddToFreeBuildings");
+				session.Select("lbCivFreeBuildings", "BUILDINGCLASS_PALACE");
+				session.Find<CheckBox>("cbCivFreeBuilding").Checked ^= true;
+				session.Click("btnCivRemoveFromFreeBuildings");
+				session.ShowTab("tpCivTechnologies");
+				session.Select("lbCivTechnologies", "TECH_THE_WHEEL");
+				session.Click("btnCivAddToFreeTechnologies");
+				session.Select("lbCivFreeTechnologies", "TECH_MINING");
+				session.Find<CheckBox>("cbCivFreeTechnology").Checked ^= true;
+				session.Click("btnCivRemoveFromFreeTechnologies");
+				session.Select("cbxCivInitialReligiousCivic", "CIVIC_ORGANIZED_RELIGION");
+				session.Select("cbxCivAnarchyEconomicCivic", "CIVIC_MERCANTILISM");
+				session.ShowTab("tpCivLeaders");
+				session.Select("lbCivLeaders", "LEADER_RAMESSES");
+				session.Click("btnCivAddToSelectedLeaders");
+				session.Select("lbCivSelectedLeaders", "LEADER_CAESAR");
+				session.Find<CheckBox>("cbCivAvailableLeader").Checked ^= true;
+				session.Click("btnCivRemoveFromSelectedLeaders");
+				session.Select("cbxCivSelectionSound", "AS3D_EGYPT_SELECT");
+				session.Select("cbxCivActionSound", "AS3D_EGYPT_ORDER");
+
+				Assert.Equal(egypt, session.SavedCivilization("CIVILIZATION_EGYPT", "."));
+				Assert.Equal(new[] { "CIVILIZATION_EGYPT" }, session.Find<ListBox>("lbCivilizations").Items.Cast<string>());
+			}
+		}
+
+		[Fact]
 		public void CivilizationKeysAndFlagsAreSaved()
 		{
 			using (EditorSession session = EditorSession.OnCivilization("CIVILIZATION_EGYPT", "tpCivData"))
@@ -91,6 +145,10 @@ namespace Civ4XMLEditor.Tests
 
 				EditorSession.Answer<frmColorPopup>(() => session.Click("btnCivEditTextColor"), dialog => dialog.CurrentColor = Color.Black, DialogResult.Cancel);
 				Assert.Equal("0.780", session.Saved("Interface/CIV4ColorVals.xml", "//x:ColorVal[x:Type = 'COLOR_PLAYER_PURPLE_TEXT']/x:fRed"));
+
+				EditorSession.Answer<frmNewName>(() => session.Click("btnCivNewDefaultPlayerColorKey"), dialog => dialog.txtName.Text += "BLANK", DialogResult.OK);
+				EditorSession.Answer<frmColorPopup>(() => session.Click("btnCivEditPrimaryColor"), dialog => dialog.CurrentColor = Color.Black, DialogResult.OK);
+				Assert.Equal("0.000", session.Saved("Interface/CIV4ColorVals.xml", "//x:ColorVal[x:Type = 'COLOR_PLAYER_PURPLE']/x:fRed"));
 			}
 		}
 

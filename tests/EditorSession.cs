@@ -62,9 +62,14 @@ namespace Civ4XMLEditor.Tests
 
 		public void SelectCivilization(string civilization, string tabPage)
 		{
+			ShowTab(tabPage);
+			Select("lbCivilizations", civilization);
+		}
+
+		public void ShowTab(string tabPage)
+		{
 			Find<TabControl>("tabControl1").SelectedTab = Find<TabPage>("tpCivilizations");
 			Find<TabControl>("tabControl2").SelectedTab = Find<TabPage>(tabPage);
-			Select("lbCivilizations", civilization);
 		}
 
 		public void Click(string button)
@@ -88,6 +93,19 @@ namespace Civ4XMLEditor.Tests
 		/// </summary>
 		public static void Answer<T>(Action open, Action<T> fill, DialogResult result) where T : Form
 		{
+			Assert.True(Shown(open, fill, result), typeof(T).Name + " was not shown");
+		}
+
+		/// <summary>
+		/// Runs an action that must open no dialog; one that it opens is cancelled.
+		/// </summary>
+		public static void NoDialog(Action open)
+		{
+			Assert.False(Shown<Form>(open, dialog => { }, DialogResult.Cancel), "a dialog was shown");
+		}
+
+		private static bool Shown<T>(Action open, Action<T> fill, DialogResult result) where T : Form
+		{
 			bool answered = false;
 			using (Timer timer = new Timer())
 			{
@@ -104,7 +122,7 @@ namespace Civ4XMLEditor.Tests
 				timer.Start();
 				open();
 			}
-			Assert.True(answered, typeof(T).Name + " was not shown");
+			return answered;
 		}
 
 		/// <summary>

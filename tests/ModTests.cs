@@ -79,7 +79,7 @@ namespace Civ4XMLEditor.Tests
 		[Fact]
 		public void SavingTheGeneralTabChangesOnlyTheEditedValues()
 		{
-			using (EditorSession session = new EditorSession())
+			using (EditorSession session = new EditorSession("Ordered"))
 			{
 				string iniPath = Path.Combine(session.ModPath("SampleMod"), "SampleMod.ini");
 				string before = File.ReadAllText(iniPath);
@@ -90,6 +90,13 @@ namespace Civ4XMLEditor.Tests
 
 				string expected = before.Replace("TXT_KEY_SAMPLE_DESCRIPTION", "TXT_KEY_SAMPLE_PEDIA").Replace("AllowPublicMaps = 0", "AllowPublicMaps = 1") + "\r\nShortName = SAMPLE\r\n";
 				Assert.Equal(expected, File.ReadAllText(iniPath));
+
+				string orderedPath = Path.Combine(session.ModPath("Ordered"), "Ordered.ini");
+				File.WriteAllText(orderedPath, "ShortName = ORDERED\r\nName = TXT_KEY_ORDERED_TITLE\r\n");
+				session.SelectMod(session.ModPath("Ordered"));
+				session.Find<TextBox>("txtGenNameKey").Text = "TXT_KEY_ORDERED_NAME";
+				session.Save();
+				Assert.Equal("ShortName = ORDERED\r\nName = TXT_KEY_ORDERED_NAME\r\n", File.ReadAllText(orderedPath));
 			}
 		}
 

@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,6 +24,41 @@ namespace Civ4XMLEditor.Tests
 				Assert.Equal("Roman Empire", session.Text("txtCivDescription"));
 				Assert.Equal("Roman", session.Text("txtCivAdjective"));
 				Assert.StartsWith("Rome grew", session.Text("txtCivCivilopedia"));
+			}
+		}
+
+		[Fact]
+		public void GameFolderWithoutModsStartsWithNoModOfIt()
+		{
+			using (EditorSession session = new EditorSession())
+			{
+				Directory.Delete(Path.Combine(session.GameFolder, "Mods"), true);
+				using (frmMain noMods = new frmMain())
+				{
+					typeof(frmMain).GetField("mainGameFolder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(noMods, session.GameFolder);
+					noMods.Show();
+					Assert.DoesNotContain(((ComboBox)noMods.Controls.Find("cbxModName", true)[0]).Items.Cast<string>(), mod => mod.StartsWith(session.GameFolder));
+				}
+			}
+		}
+
+		[Fact]
+		public void EditsBeforeAModIsChosenChangeNothing()
+		{
+			using (EditorSession session = new EditorSession())
+			{
+				session.Find<TextBox>("txtGenNameKey").Text = "TXT_KEY_EARLY_TITLE";
+				session.Find<TextBox>("txtGenName").Text = "Early";
+				session.ShowTab("tpCivArt");
+				foreach (string button in new[] { "btnCivAdd", "btnCivNewDefaultPlayerColorKey", "btnCivNewPrimaryColor", "btnCivNewSecondaryColor", "btnCivNewTextColor", "btnCivNewArtDefineKey" })
+				{
+					EditorSession.NoDialog(() => session.Click(button));
+				}
+				EditorSession.Answer<frmColorPopup>(() => session.Click("btnCivEditPrimaryColor"), dialog => { }, DialogResult.OK);
+
+				session.SelectMod(session.ModPath("SampleMod"));
+				Assert.Equal("TXT_KEY_SAMPLE_TITLE", session.Text("txtGenNameKey"));
+				Assert.Equal(2, session.Find<ListBox>("lbCivilizations").Items.Count);
 			}
 		}
 

@@ -39,7 +39,7 @@ namespace Civ4XMLEditor.Tests
 		}
 
 		[Fact]
-		public void TextEqualToTheGamesWritesNoModTextFile()
+		public void TextEqualToTheGamesLeavesNoOverrideInTheMod()
 		{
 			using (EditorSession session = new EditorSession())
 			{
@@ -50,6 +50,10 @@ namespace Civ4XMLEditor.Tests
 				session.Save();
 
 				Assert.False(Directory.Exists(Path.Combine(session.ModPath("SampleMod"), "Assets")));
+
+				session.Find<TextBox>("txtCivDescription").Text = "Kingdom of Egypt";
+				session.Find<TextBox>("txtCivDescription").Text = "Egyptian Empire";
+				Assert.Null(session.Saved("Text/SAMPLETextInfos_Objects.xml", "/x:Civ4GameText/x:TEXT[x:Tag = 'TXT_KEY_CIV_EGYPT_DESC']"));
 			}
 		}
 	}
