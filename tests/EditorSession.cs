@@ -26,9 +26,18 @@ namespace Civ4XMLEditor.Tests
 			{
 				Directory.CreateDirectory(ModPath(mod));
 			}
-			Form = new frmMain();
-			typeof(frmMain).GetField("mainGameFolder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, GameFolder);
-			Form.Show();
+			Form = Start(GameFolder);
+		}
+
+		/// <summary>
+		/// Shows a frmMain with its game folder set as the setting would.
+		/// </summary>
+		public static frmMain Start(string gameFolder)
+		{
+			frmMain form = new frmMain();
+			typeof(frmMain).GetField("mainGameFolder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, gameFolder);
+			form.Show();
+			return form;
 		}
 
 		public string ModPath(string mod)

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,10 +32,8 @@ namespace Civ4XMLEditor.Tests
 			using (EditorSession session = new EditorSession())
 			{
 				Directory.Delete(Path.Combine(session.GameFolder, "Mods"), true);
-				using (frmMain noMods = new frmMain())
+				using (frmMain noMods = EditorSession.Start(session.GameFolder))
 				{
-					typeof(frmMain).GetField("mainGameFolder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(noMods, session.GameFolder);
-					noMods.Show();
 					Assert.DoesNotContain(((ComboBox)noMods.Controls.Find("cbxModName", true)[0]).Items.Cast<string>(), mod => mod.StartsWith(session.GameFolder));
 				}
 			}
