@@ -1,7 +1,11 @@
 using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Xml;
+
 namespace Civ4XMLEditor
 {
-	public partial class frmMain : System.Windows.Forms.Form
+	public partial class frmMain : Form
 	{
 		private void cbxCivDefaultPlayerColorKey_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -11,7 +15,7 @@ namespace Civ4XMLEditor
 			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "DefaultPlayerColor", cbxCivDefaultPlayerColorKey.Text);
 			
-			System.Xml.XmlNode playerColorInfoNode = interfacePlayerColorInfos.SelectSingleNode("/x:Civ4PlayerColorInfos/x:PlayerColorInfos/x:PlayerColorInfo[x:Type = '" + cbxCivDefaultPlayerColorKey.Text + "']", interfacePlayerColorInfosNS);
+			XmlNode playerColorInfoNode = interfacePlayerColorInfos.SelectSingleNode("/x:Civ4PlayerColorInfos/x:PlayerColorInfos/x:PlayerColorInfo[x:Type = '" + cbxCivDefaultPlayerColorKey.Text + "']", interfacePlayerColorInfosNS);
 			if (playerColorInfoNode != null)
 			{
 				int iIndex;
@@ -27,9 +31,9 @@ namespace Civ4XMLEditor
 				cbxCivPrimaryColor.SelectedIndex = -1;
 				cbxCivSecondaryColor.SelectedIndex = -1;
 				cbxCivTextColor.SelectedIndex = -1;
-				lblCivPrimaryColor.BackColor = System.Drawing.Color.Transparent;
-				lblCivSecondaryColor.BackColor = System.Drawing.Color.Transparent;
-				lblCivTextColor.BackColor = System.Drawing.Color.Transparent;
+				lblCivPrimaryColor.BackColor = Color.Transparent;
+				lblCivSecondaryColor.BackColor = Color.Transparent;
+				lblCivTextColor.BackColor = Color.Transparent;
 			}
 		}
 		private void btnCivDelete_Click(object sender, EventArgs e)
@@ -38,7 +42,7 @@ namespace Civ4XMLEditor
 			{
 				return;
 			}
-			System.Xml.XmlNode civInfoNodes, civInfoNode;
+			XmlNode civInfoNodes, civInfoNode;
 			string civName = lbCivilizations.SelectedItem.ToString();
 			civInfoNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos", civInfosNS);
 			civInfoNode = civInfoNodes.SelectSingleNode("x:CivilizationInfo[x:Type = '" + civName + "']", civInfosNS);
@@ -48,7 +52,7 @@ namespace Civ4XMLEditor
 		}
 		private void UpdateCivInfos(string civName, string key, string value)
 		{
-			System.Xml.XmlNode civInfoNode = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + civName + "']/x:" + key, civInfosNS);
+			XmlNode civInfoNode = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + civName + "']/x:" + key, civInfosNS);
 			if (civInfoNode.InnerText != value)
 			{
 				civInfoNode.InnerText = value;
@@ -145,10 +149,10 @@ namespace Civ4XMLEditor
 			}
 			frmNewOne.txtName.SelectionStart = frmNewOne.txtName.Text.Length;
 			
-			if (frmNewOne.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (frmNewOne.ShowDialog() == DialogResult.OK)
 			{
-				System.Xml.XmlNode playerColorInfoNodes = interfacePlayerColorInfos.SelectSingleNode("/x:Civ4PlayerColorInfos/x:PlayerColorInfos", interfacePlayerColorInfosNS);
-				System.Xml.XmlNode playerColorInfoNode = AddChildNode(interfacePlayerColorInfos, playerColorInfoNodes, "PlayerColorInfo", "", "x-schema:CIV4InterfaceSchema.xml");
+				XmlNode playerColorInfoNodes = interfacePlayerColorInfos.SelectSingleNode("/x:Civ4PlayerColorInfos/x:PlayerColorInfos", interfacePlayerColorInfosNS);
+				XmlNode playerColorInfoNode = AddChildNode(interfacePlayerColorInfos, playerColorInfoNodes, "PlayerColorInfo", "", "x-schema:CIV4InterfaceSchema.xml");
 				
 				AddChildNode(interfacePlayerColorInfos, playerColorInfoNode, "Type", frmNewOne.txtName.Text, "x-schema:CIV4InterfaceSchema.xml");
 				AddChildNode(interfacePlayerColorInfos, playerColorInfoNode, "ColorTypePrimary", "", "x-schema:CIV4InterfaceSchema.xml");
@@ -164,44 +168,44 @@ namespace Civ4XMLEditor
 			}
 			frmNewOne.Dispose();
 		}
-		private void cbxCivPrimaryColor_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivPrimaryColor_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			System.Xml.XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + cbxCivPrimaryColor.Text + "']", interfaceColorValsNS);
+			XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + cbxCivPrimaryColor.Text + "']", interfaceColorValsNS);
 			if (colorValNode != null)
 			{
 				lblCivPrimaryColor.BackColor = this.ConvertColorNodeToColor(colorValNode);
 			}
 			else
 			{
-				lblCivPrimaryColor.BackColor = System.Drawing.Color.Transparent;
+				lblCivPrimaryColor.BackColor = Color.Transparent;
 			}
 			
 			UpdateInterfacePlayerColorInfos(cbxCivDefaultPlayerColorKey.Text, "ColorTypePrimary", cbxCivPrimaryColor.Text);
 		}
-		private void cbxCivSecondaryColor_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivSecondaryColor_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			System.Xml.XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + cbxCivSecondaryColor.Text + "']", interfaceColorValsNS);
+			XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + cbxCivSecondaryColor.Text + "']", interfaceColorValsNS);
 			if (colorValNode != null)
 			{
 				lblCivSecondaryColor.BackColor = this.ConvertColorNodeToColor(colorValNode);
 			}
 			else
 			{
-				lblCivSecondaryColor.BackColor = System.Drawing.Color.Transparent;
+				lblCivSecondaryColor.BackColor = Color.Transparent;
 			}
 			
 			UpdateInterfacePlayerColorInfos(cbxCivDefaultPlayerColorKey.Text, "ColorTypeSecondary", cbxCivSecondaryColor.Text);
 		}
-		private void cbxCivTextColor_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivTextColor_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			System.Xml.XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + cbxCivTextColor.Text + "']", interfaceColorValsNS);
+			XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + cbxCivTextColor.Text + "']", interfaceColorValsNS);
 			if (colorValNode != null)
 			{
 				lblCivTextColor.BackColor = this.ConvertColorNodeToColor(colorValNode);
 			}
 			else
 			{
-				lblCivTextColor.BackColor = System.Drawing.Color.Transparent;
+				lblCivTextColor.BackColor = Color.Transparent;
 			}
 
 			UpdateInterfacePlayerColorInfos(cbxCivDefaultPlayerColorKey.Text, "TextColorType", cbxCivTextColor.Text);
@@ -212,7 +216,7 @@ namespace Civ4XMLEditor
             {
                 return;
             }
-			System.Xml.XmlNode playerColorInfoNode = interfacePlayerColorInfos.SelectSingleNode("/x:Civ4PlayerColorInfos/x:PlayerColorInfos/x:PlayerColorInfo[x:Type = '" + colorName + "']/x:" + key, interfacePlayerColorInfosNS);
+			XmlNode playerColorInfoNode = interfacePlayerColorInfos.SelectSingleNode("/x:Civ4PlayerColorInfos/x:PlayerColorInfos/x:PlayerColorInfo[x:Type = '" + colorName + "']/x:" + key, interfacePlayerColorInfosNS);
 			if (playerColorInfoNode.InnerText != value)
 			{
 				playerColorInfoNode.InnerText = value;
@@ -228,7 +232,7 @@ namespace Civ4XMLEditor
 			frmColorPopup.txtName.Text = cbxCivPrimaryColor.Text;
 			frmColorPopup.txtName.SelectionStart = frmColorPopup.txtName.Text.Length;
 			
-			if (frmColorPopup.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (frmColorPopup.ShowDialog() == DialogResult.OK)
 			{
 				lblCivPrimaryColor.BackColor = frmColorPopup.CurrentColor;
 
@@ -245,7 +249,7 @@ namespace Civ4XMLEditor
 			frmColorPopup.txtName.Text = cbxCivSecondaryColor.Text;
 			frmColorPopup.txtName.SelectionStart = frmColorPopup.txtName.Text.Length;
 			
-			if (frmColorPopup.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (frmColorPopup.ShowDialog() == DialogResult.OK)
 			{
 				lblCivSecondaryColor.BackColor = frmColorPopup.CurrentColor;
 
@@ -262,7 +266,7 @@ namespace Civ4XMLEditor
 			frmColorPopup.txtName.Text = cbxCivTextColor.Text;
 			frmColorPopup.txtName.SelectionStart = frmColorPopup.txtName.Text.Length;
 			
-			if (frmColorPopup.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (frmColorPopup.ShowDialog() == DialogResult.OK)
 			{
 				lblCivTextColor.BackColor = frmColorPopup.CurrentColor;
 
@@ -278,7 +282,7 @@ namespace Civ4XMLEditor
 			}
 			frmColorPopup frmColorPopup = new frmColorPopup();
 
-			frmColorPopup.CurrentColor = System.Drawing.Color.White;
+			frmColorPopup.CurrentColor = Color.White;
 			frmColorPopup.IsNew = true;
 			if (txtGenShortName.Text.Length > 0)
 			{
@@ -290,7 +294,7 @@ namespace Civ4XMLEditor
 			}
 			frmColorPopup.txtName.SelectionStart = frmColorPopup.txtName.Text.Length;
 			
-			if (frmColorPopup.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (frmColorPopup.ShowDialog() == DialogResult.OK)
 			{
 				lblCivPrimaryColor.BackColor = frmColorPopup.CurrentColor;
 
@@ -311,7 +315,7 @@ namespace Civ4XMLEditor
 			}
 			frmColorPopup frmColorPopup = new frmColorPopup();
 			
-			frmColorPopup.CurrentColor = System.Drawing.Color.White;
+			frmColorPopup.CurrentColor = Color.White;
 			frmColorPopup.IsNew = true;
 			if (txtGenShortName.Text.Length > 0)
 			{
@@ -323,7 +327,7 @@ namespace Civ4XMLEditor
 			}
 			frmColorPopup.txtName.SelectionStart = frmColorPopup.txtName.Text.Length;
 
-			if (frmColorPopup.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (frmColorPopup.ShowDialog() == DialogResult.OK)
 			{
 				lblCivSecondaryColor.BackColor = frmColorPopup.CurrentColor;
 
@@ -344,7 +348,7 @@ namespace Civ4XMLEditor
 			}
 			frmColorPopup frmColorPopup = new frmColorPopup();
 			
-			frmColorPopup.CurrentColor = System.Drawing.Color.White;
+			frmColorPopup.CurrentColor = Color.White;
 			frmColorPopup.IsNew = true;
 			if (txtGenShortName.Text.Length > 0)
 			{
@@ -356,7 +360,7 @@ namespace Civ4XMLEditor
 			}
 			frmColorPopup.txtName.SelectionStart = frmColorPopup.txtName.Text.Length;
 			
-			if (frmColorPopup.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (frmColorPopup.ShowDialog() == DialogResult.OK)
 			{
 				lblCivTextColor.BackColor = frmColorPopup.CurrentColor;
 
@@ -369,13 +373,13 @@ namespace Civ4XMLEditor
 			}
 			frmColorPopup.Dispose();
 		}
-		private void UpdateInterfaceColorVals(string colorName, System.Drawing.Color newColor)
+		private void UpdateInterfaceColorVals(string colorName, Color newColor)
 		{
 			if (interfaceColorVals == null)
 			{
 				return;
 			}
-			System.Xml.XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + colorName + "']", interfaceColorValsNS);
+			XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + colorName + "']", interfaceColorValsNS);
 			if (colorValNode != null && ConvertColorNodeToColor(colorValNode) != newColor)
 			{
 				double val;
@@ -394,10 +398,10 @@ namespace Civ4XMLEditor
 				interfaceColorValsChanged = true;
 			}
 		}
-		private void AddNewInterfaceColorVal(string colorName, System.Drawing.Color newColor)
+		private void AddNewInterfaceColorVal(string colorName, Color newColor)
 		{
-			System.Xml.XmlNode colorValNodes = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals", interfaceColorValsNS);
-			System.Xml.XmlNode colorValNode = AddChildNode(interfaceColorVals, colorValNodes, "ColorVal", "", "x-schema:CIV4InterfaceSchema.xml");
+			XmlNode colorValNodes = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals", interfaceColorValsNS);
+			XmlNode colorValNode = AddChildNode(interfaceColorVals, colorValNodes, "ColorVal", "", "x-schema:CIV4InterfaceSchema.xml");
 
 			AddChildNode(interfaceColorVals, colorValNode, "Type", colorName, "x-schema:CIV4InterfaceSchema.xml");
 			double val;
@@ -429,10 +433,10 @@ namespace Civ4XMLEditor
 			}
 			frmNewOne.txtName.SelectionStart = frmNewOne.txtName.Text.Length;
 			
-			if (frmNewOne.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (frmNewOne.ShowDialog() == DialogResult.OK)
 			{
 				lbCivCities.Items.Add(frmNewOne.txtName.Text);
-				System.Xml.XmlNode citiesNode = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:Cities", civInfosNS);
+				XmlNode citiesNode = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:Cities", civInfosNS);
 				
 				AddChildNode(civInfos, citiesNode, "City", frmNewOne.txtName.Text, "x-schema:CIV4CivilizationsSchema.xml");
                 
@@ -455,7 +459,7 @@ namespace Civ4XMLEditor
 		{
 			UpdateText(textBaseInfoCities, textBaseInfoCitiesNS, ref textModInfoCities, ref textModInfoCitiesNS, ref textModInfoCitiesChanged, key, value);
 		}
-		private void cbxCivArtStyle_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivArtStyle_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (lbCivilizations.SelectedIndex < 0)
 			{
@@ -463,7 +467,7 @@ namespace Civ4XMLEditor
 			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "ArtStyleType", cbxCivArtStyle.Text);
 		}
-		private void cbxCivArtDefineKey_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivArtDefineKey_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (lbCivilizations.SelectedIndex < 0)
 			{
@@ -471,7 +475,7 @@ namespace Civ4XMLEditor
 			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "ArtDefineTag", cbxCivArtDefineKey.Text);
 			
-			System.Xml.XmlNode artDefineCivilizationNode = artDefinesCivilization.SelectSingleNode("/x:Civ4ArtDefines/x:CivilizationArtInfos/x:CivilizationArtInfo[x:Type = '" + cbxCivArtDefineKey.Text + "']", artDefinesCivilizationNS);
+			XmlNode artDefineCivilizationNode = artDefinesCivilization.SelectSingleNode("/x:Civ4ArtDefines/x:CivilizationArtInfos/x:CivilizationArtInfo[x:Type = '" + cbxCivArtDefineKey.Text + "']", artDefinesCivilizationNS);
 			
 			if (artDefineCivilizationNode != null)
 			{
@@ -504,10 +508,10 @@ namespace Civ4XMLEditor
 			}
 			frmNewOne.txtName.SelectionStart = frmNewOne.txtName.Text.Length;
             
-			if (frmNewOne.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (frmNewOne.ShowDialog() == DialogResult.OK)
 			{
-				System.Xml.XmlNode ArtDefCivilizationNodes = artDefinesCivilization.SelectSingleNode("/x:Civ4ArtDefines/x:CivilizationArtInfos", artDefinesCivilizationNS);
-				System.Xml.XmlNode artDefineCivilizationNode = AddChildNode(artDefinesCivilization, ArtDefCivilizationNodes, "CivilizationArtInfo", "", "x-schema:CIV4ArtDefinesSchema.xml");
+				XmlNode ArtDefCivilizationNodes = artDefinesCivilization.SelectSingleNode("/x:Civ4ArtDefines/x:CivilizationArtInfos", artDefinesCivilizationNS);
+				XmlNode artDefineCivilizationNode = AddChildNode(artDefinesCivilization, ArtDefCivilizationNodes, "CivilizationArtInfo", "", "x-schema:CIV4ArtDefinesSchema.xml");
 				AddChildNode(artDefinesCivilization, artDefineCivilizationNode, "Type", frmNewOne.txtName.Text, "x-schema:CIV4ArtDefinesSchema.xml");
 				AddChildNode(artDefinesCivilization, artDefineCivilizationNode, "Button", "", "x-schema:CIV4ArtDefinesSchema.xml");
 				AddChildNode(artDefinesCivilization, artDefineCivilizationNode, "Path", "", "x-schema:CIV4ArtDefinesSchema.xml");
@@ -522,21 +526,21 @@ namespace Civ4XMLEditor
 			}
 			frmNewOne.Dispose();
 		}
-		private void txtCivArtDefineButton_TextChanged(object sender, System.EventArgs e)
+		private void txtCivArtDefineButton_TextChanged(object sender, EventArgs e)
 		{
 			UpdateArtDefinesCivilization(cbxCivArtDefineKey.Text, "Button", txtCivArtDefineButton.Text);
 		}
-		private void txtCivArtDefinePath_TextChanged(object sender, System.EventArgs e)
+		private void txtCivArtDefinePath_TextChanged(object sender, EventArgs e)
 		{
 			UpdateArtDefinesCivilization(cbxCivArtDefineKey.Text, "Path", txtCivArtDefinePath.Text);
 		}
-		private void cbCivArtDefineWhiteFlag_CheckedChanged(object sender, System.EventArgs e)
+		private void cbCivArtDefineWhiteFlag_CheckedChanged(object sender, EventArgs e)
 		{
 			UpdateArtDefinesCivilization(cbxCivArtDefineKey.Text, "bWhiteFlag", Convert.ToInt32(cbCivArtDefineWhiteFlag.Checked).ToString());
 		}
 		private void UpdateArtDefinesCivilization(string artName, string key, string value)
 		{
-			System.Xml.XmlNode artDefineCivilizationNode = artDefinesCivilization.SelectSingleNode("/x:Civ4ArtDefines/x:CivilizationArtInfos/x:CivilizationArtInfo[x:Type = '" + artName + "']/x:" + key, artDefinesCivilizationNS);
+			XmlNode artDefineCivilizationNode = artDefinesCivilization.SelectSingleNode("/x:Civ4ArtDefines/x:CivilizationArtInfos/x:CivilizationArtInfo[x:Type = '" + artName + "']/x:" + key, artDefinesCivilizationNS);
 
 			if (artDefineCivilizationNode != null && artDefineCivilizationNode.InnerText != value)
 			{
@@ -544,19 +548,19 @@ namespace Civ4XMLEditor
 				artDefinesCivilizationChanged = true;
 			}
 		}
-		private void UpdateText(System.Xml.XmlDocument baseDoc, System.Xml.XmlNamespaceManager baseNS, ref System.Xml.XmlDocument modDoc, ref System.Xml.XmlNamespaceManager modNS, ref bool modChanged, string key, string value)
+		private void UpdateText(XmlDocument baseDoc, XmlNamespaceManager baseNS, ref XmlDocument modDoc, ref XmlNamespaceManager modNS, ref bool modChanged, string key, string value)
 		{
 			if (baseDoc == null)
 			{
 				return;
 			}
-			System.Xml.XmlNode textNode;
+			XmlNode textNode;
 			textNode = baseDoc.SelectSingleNode("/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']/x:English", baseNS);
 			
 			if ((textNode != null) && (textNode.InnerText.Equals(value)))
 			{
 				//An earlier, different override of the game's text is removed, so no stale text is saved
-				System.Xml.XmlNode modTextNode = (modDoc == null) ? null : modDoc.SelectSingleNode("/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']/x:English", modNS);
+				XmlNode modTextNode = (modDoc == null) ? null : modDoc.SelectSingleNode("/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']/x:English", modNS);
 				if ((modTextNode != null) && (!modTextNode.InnerText.Equals(value)))
 				{
 					modTextNode.ParentNode.ParentNode.RemoveChild(modTextNode.ParentNode);
@@ -571,9 +575,9 @@ namespace Civ4XMLEditor
 			if (modDoc == null)
 			{
 				//Create and setup modDoc
-				modDoc = new System.Xml.XmlDocument();
+				modDoc = new XmlDocument();
 				modDoc.InnerXml = "<?xml version=\"1.0\" encoding=\"ISO-8859-1\" ?>\r\n<!--  Edited using Civ4XMLEditor by Alex Sample  -->\r\n<!--  Thanks to Firaxis Games for Civ 4, all rights to Civilization 4 are reserved by them  -->\r\n<Civ4GameText xmlns=\"http://www.firaxis.com\">\r\n</Civ4GameText>";
-				modNS = new System.Xml.XmlNamespaceManager(modDoc.NameTable);
+				modNS = new XmlNamespaceManager(modDoc.NameTable);
 				modNS.AddNamespace("x", "http://www.firaxis.com");
 			}
 			textNode = modDoc.SelectSingleNode("/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']/x:English", modNS);
@@ -584,7 +588,7 @@ namespace Civ4XMLEditor
 			if (textNode == null)
 			{
 				//Need to add a new text node
-				System.Xml.XmlNode modGameText = modDoc.SelectSingleNode("/x:Civ4GameText", modNS);
+				XmlNode modGameText = modDoc.SelectSingleNode("/x:Civ4GameText", modNS);
 				textNode = AddChildNode(modDoc, modGameText, "TEXT", "", "http://www.firaxis.com");
 				AddChildNode(modDoc, textNode, "Tag", key, "http://www.firaxis.com");
 				AddChildNode(modDoc, textNode, "English", value, "http://www.firaxis.com");
@@ -597,24 +601,24 @@ namespace Civ4XMLEditor
 				modChanged = true;
 			}
 		}
-		private void lbCivFreeBuildings_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void lbCivFreeBuildings_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (lbCivFreeBuildings.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
-			System.Xml.XmlNode civInfoNode = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']", civInfosNS);
-			System.Xml.XmlNode model = civInfoNode.SelectSingleNode("x:FreeBuildingClasses/x:FreeBuildingClass[x:BuildingClassType = '" + lbCivFreeBuildings.SelectedItem.ToString() + "']", civInfosNS);
+			XmlNode civInfoNode = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']", civInfosNS);
+			XmlNode model = civInfoNode.SelectSingleNode("x:FreeBuildingClasses/x:FreeBuildingClass[x:BuildingClassType = '" + lbCivFreeBuildings.SelectedItem.ToString() + "']", civInfosNS);
 			cbCivFreeBuilding.Checked = Convert.ToBoolean(Convert.ToInt32(model.SelectSingleNode("x:bFreeBuildingClass", civInfosNS).InnerText));
 		}
-		private void btnCivAddToFreeBuildings_Click(object sender, System.EventArgs e)
+		private void btnCivAddToFreeBuildings_Click(object sender, EventArgs e)
 		{
 			if (lbCivBuildings.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
-			System.Xml.XmlNode freeBuildingClassNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:FreeBuildingClasses", civInfosNS);
-			System.Xml.XmlNode freeBuildingClassNode = AddChildNode(civInfos, freeBuildingClassNodes, "FreeBuildingClass", "", "x-schema:CIV4CivilizationsSchema.xml");
+			XmlNode freeBuildingClassNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:FreeBuildingClasses", civInfosNS);
+			XmlNode freeBuildingClassNode = AddChildNode(civInfos, freeBuildingClassNodes, "FreeBuildingClass", "", "x-schema:CIV4CivilizationsSchema.xml");
 			AddChildNode(civInfos, freeBuildingClassNode, "BuildingClassType", lbCivBuildings.SelectedItem.ToString(), "x-schema:CIV4CivilizationsSchema.xml");
 			AddChildNode(civInfos, freeBuildingClassNode, "bFreeBuildingClass", "1", "x-schema:CIV4CivilizationsSchema.xml");
 			civInfosChanged = true;
@@ -622,42 +626,42 @@ namespace Civ4XMLEditor
 			
 			lbCivBuildings.SelectedIndex = -1;
 		}
-		private void btnCivRemoveFromFreeBuildings_Click(object sender, System.EventArgs e)
+		private void btnCivRemoveFromFreeBuildings_Click(object sender, EventArgs e)
 		{
 			if (lbCivFreeBuildings.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
-			System.Xml.XmlNode freeBuildingClassNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:FreeBuildingClasses", civInfosNS);
-			System.Xml.XmlNode freeBuildingClassNode = freeBuildingClassNodes.SelectSingleNode("x:FreeBuildingClass[x:BuildingClassType = '" + lbCivFreeBuildings.SelectedItem.ToString() + "']", civInfosNS);
+			XmlNode freeBuildingClassNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:FreeBuildingClasses", civInfosNS);
+			XmlNode freeBuildingClassNode = freeBuildingClassNodes.SelectSingleNode("x:FreeBuildingClass[x:BuildingClassType = '" + lbCivFreeBuildings.SelectedItem.ToString() + "']", civInfosNS);
 			freeBuildingClassNodes.RemoveChild(freeBuildingClassNode);
 			civInfosChanged = true;
 			lbCivFreeBuildings.Items.RemoveAt(lbCivFreeBuildings.SelectedIndex);
 			
 			lbCivFreeBuildings.SelectedIndex = -1;
 		}
-		private void cbCivFreeBuilding_CheckedChanged(object sender, System.EventArgs e)
+		private void cbCivFreeBuilding_CheckedChanged(object sender, EventArgs e)
 		{
 			if (lbCivFreeBuildings.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
-			System.Xml.XmlNode freeBuildingClassNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:FreeBuildingClasses", civInfosNS);
-			System.Xml.XmlNode freeBuildingClassNode = freeBuildingClassNodes.SelectSingleNode("x:FreeBuildingClass[x:BuildingClassType = '" + lbCivFreeBuildings.SelectedItem.ToString() + "']/x:bFreeBuildingClass", civInfosNS);
+			XmlNode freeBuildingClassNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:FreeBuildingClasses", civInfosNS);
+			XmlNode freeBuildingClassNode = freeBuildingClassNodes.SelectSingleNode("x:FreeBuildingClass[x:BuildingClassType = '" + lbCivFreeBuildings.SelectedItem.ToString() + "']/x:bFreeBuildingClass", civInfosNS);
 			if (freeBuildingClassNode.InnerText != Convert.ToInt32(cbCivFreeBuilding.Checked).ToString())
 			{
 				freeBuildingClassNode.InnerText = Convert.ToInt32(cbCivFreeBuilding.Checked).ToString();
 				civInfosChanged = true;
 			}
 		}
-		private void btnCivAddToUniqueUnits_Click(object sender, System.EventArgs e)
+		private void btnCivAddToUniqueUnits_Click(object sender, EventArgs e)
 		{
 			if (lbCivUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
-			System.Xml.XmlNode unitNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:Units", civInfosNS);
-			System.Xml.XmlNode unitNode = AddChildNode(civInfos, unitNodes, "Unit", "", "x-schema:CIV4CivilizationsSchema.xml");
+			XmlNode unitNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:Units", civInfosNS);
+			XmlNode unitNode = AddChildNode(civInfos, unitNodes, "Unit", "", "x-schema:CIV4CivilizationsSchema.xml");
 			AddChildNode(civInfos, unitNode, "UnitClassType", lbCivUnits.SelectedItem.ToString(), "x-schema:CIV4CivilizationsSchema.xml");
 			AddChildNode(civInfos, unitNode, "UnitType", "", "x-schema:CIV4CivilizationsSchema.xml");
 			civInfosChanged = true;
@@ -665,27 +669,27 @@ namespace Civ4XMLEditor
 			
 			lbCivUnits.SelectedIndex = -1;
 		}
-		private void btnCivRemoveFromUniqueUnits_Click(object sender, System.EventArgs e)
+		private void btnCivRemoveFromUniqueUnits_Click(object sender, EventArgs e)
 		{
 			if (lbCivUniqueUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
-			System.Xml.XmlNode unitNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:Units", civInfosNS);
-			System.Xml.XmlNode unitNode = unitNodes.SelectSingleNode("x:Unit[x:UnitClassType = '" + lbCivUniqueUnits.SelectedItem.ToString() + "']", civInfosNS);
+			XmlNode unitNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:Units", civInfosNS);
+			XmlNode unitNode = unitNodes.SelectSingleNode("x:Unit[x:UnitClassType = '" + lbCivUniqueUnits.SelectedItem.ToString() + "']", civInfosNS);
 			unitNodes.RemoveChild(unitNode);
 			civInfosChanged = true;
 			lbCivUniqueUnits.Items.RemoveAt(lbCivUniqueUnits.SelectedIndex);
 			lbCivUniqueUnits.SelectedIndex = -1;
 		}
-		private void btnCivAddToFreeUnits_Click(object sender, System.EventArgs e)
+		private void btnCivAddToFreeUnits_Click(object sender, EventArgs e)
 		{
 			if (lbCivUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
 				return;
 			}
-			System.Xml.XmlNode freeUnitClassNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:FreeUnitClasses", civInfosNS);
-			System.Xml.XmlNode freeUnitClassNode = AddChildNode(civInfos, freeUnitClassNodes, "FreeUnitClass", "", "x-schema:CIV4CivilizationsSchema.xml");
+			XmlNode freeUnitClassNodes = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']/x:FreeUnitClasses", civInfosNS);
+			XmlNode freeUnitClassNode = AddChildNode(civInfos, freeUnitClassNodes, "FreeUnitClass", "", "x-schema:CIV4CivilizationsSchema.xml");
 			AddChildNode(civInfos, freeUnitClassNode, "UnitClassType", lbCivUnits.SelectedItem.ToString(), "x-schema:CIV4CivilizationsSchema.xml");
 			AddChildNode(civInfos, freeUnitClassNode, "iFreeUnits", "1", "x-schema:CIV4CivilizationsSchema.xml");
 			civInfosChanged = true;

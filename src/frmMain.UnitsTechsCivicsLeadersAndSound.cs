@@ -1,13 +1,12 @@
 using System;
 using System.Xml;
-using System.Media;
 using System.Windows.Forms;
 
 namespace Civ4XMLEditor
 {
-	public partial class frmMain : System.Windows.Forms.Form
+	public partial class frmMain : Form
 	{
-		private void btnCivRemoveFromFreeUnits_Click(object sender, System.EventArgs e)
+		private void btnCivRemoveFromFreeUnits_Click(object sender, EventArgs e)
 		{
 			if (lbCivFreeUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -30,7 +29,7 @@ namespace Civ4XMLEditor
 			lbCivFreeUnits.Items.RemoveAt(lbCivFreeUnits.SelectedIndex);
 			lbCivFreeUnits.SelectedIndex = -1;
 		}
-		private void lbCivUniqueUnits_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void lbCivUniqueUnits_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (lbCivUniqueUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -62,7 +61,7 @@ namespace Civ4XMLEditor
 			cbxCivSpecialUnit.SelectedIndex = index;
 		}
 		
-		private void cbxCivSpecialUnit_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivSpecialUnit_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (lbCivUniqueUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -82,7 +81,7 @@ namespace Civ4XMLEditor
 				civInfosChanged = true;
 			}
 		}
-		private void lbCivFreeUnits_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void lbCivFreeUnits_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (lbCivFreeUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -99,7 +98,7 @@ namespace Civ4XMLEditor
 			nudCivHowManyFreeUnits.Value = Convert.ToDecimal(civilizationDataClass.SelectSingleNode("x:iFreeUnits", civInfosNS).InnerText);
 		}
 		
-		private void nudCivHowManyFreeUnits_ValueChanged(object sender, System.EventArgs e)
+		private void nudCivHowManyFreeUnits_ValueChanged(object sender, EventArgs e)
 		{
 			if (lbCivFreeUnits.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -118,7 +117,7 @@ namespace Civ4XMLEditor
 				civInfosChanged = true;
 			}
 		}
-		private void btnCivAddToFreeTechnologies_Click(object sender, System.EventArgs e)
+		private void btnCivAddToFreeTechnologies_Click(object sender, EventArgs e)
 		{
 			if (lbCivTechnologies.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -138,7 +137,7 @@ namespace Civ4XMLEditor
 			lbCivTechnologies.SelectedIndex = -1;
 		}
 		
-		private void btnCivRemoveFromFreeTechnologies_Click(object sender, System.EventArgs e)
+		private void btnCivRemoveFromFreeTechnologies_Click(object sender, EventArgs e)
 		{
 			if (lbCivFreeTechnologies.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -155,7 +154,7 @@ namespace Civ4XMLEditor
 			lbCivFreeTechnologies.Items.RemoveAt(lbCivFreeTechnologies.SelectedIndex);
 			lbCivFreeTechnologies.SelectedIndex = -1;
 		}
-		private void lbCivFreeTechnologies_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void lbCivFreeTechnologies_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (lbCivFreeTechnologies.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -170,7 +169,7 @@ namespace Civ4XMLEditor
 			cbCivFreeTechnology.Checked = Convert.ToBoolean(Convert.ToInt32(civilizationDataTechnology.SelectSingleNode("x:bFreeTech", civInfosNS).InnerText));
 		}
 		
-		private void cbCivFreeTechnology_CheckedChanged(object sender, System.EventArgs e)
+		private void cbCivFreeTechnology_CheckedChanged(object sender, EventArgs e)
 		{
 			if (lbCivFreeTechnologies.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -189,7 +188,7 @@ namespace Civ4XMLEditor
 				civInfosChanged = true;
 			}
 		}
-		private void cbxCivInitialGovernmentCivic_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivInitialGovernmentCivic_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// The cached field stops a rebuild when the text has not changed, for example when the
 			// same item is chosen again. This keeps civInfosChanged from being set without a real
@@ -202,7 +201,7 @@ namespace Civ4XMLEditor
 			}
 		}
 		
-		private void cbxCivInitialLegalCivic_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivInitialLegalCivic_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (initialLegalCivic != cbxCivInitialLegalCivic.Text)
 			{
@@ -212,7 +211,7 @@ namespace Civ4XMLEditor
 			}
 		}
 		
-		private void cbxCivInitialLaborCivic_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivInitialLaborCivic_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (initialLaborCivic != cbxCivInitialLaborCivic.Text)
 			{
@@ -222,7 +221,7 @@ namespace Civ4XMLEditor
 			}
 		}
 		
-		private void cbxCivInitialEconomicCivic_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivInitialEconomicCivic_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (initialEconomicCivic != cbxCivInitialEconomicCivic.Text)
 			{
@@ -232,7 +231,7 @@ namespace Civ4XMLEditor
 			}
 		}
 		
-		private void cbxCivInitialReligiousCivic_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivInitialReligiousCivic_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (initialReligiousCivic != cbxCivInitialReligiousCivic.Text)
 			{
@@ -264,7 +263,7 @@ namespace Civ4XMLEditor
 			
 			civInfosChanged = true;
 		}
-		private void cbxCivAnarchyGovernmentCivic_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivAnarchyGovernmentCivic_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// The cached field stops a rebuild and a false unsaved-changes flag when the anarchy
 			// government text has not changed.
@@ -276,7 +275,7 @@ namespace Civ4XMLEditor
 			}
 		}
 		
-		private void cbxCivAnarchyLegalCivic_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivAnarchyLegalCivic_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (anarchyLegalCivic != cbxCivAnarchyLegalCivic.Text)
 			{
@@ -286,7 +285,7 @@ namespace Civ4XMLEditor
 			}
 		}
 		
-		private void cbxCivAnarchyLaborCivic_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivAnarchyLaborCivic_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (anarchyLaborCivic != cbxCivAnarchyLaborCivic.Text)
 			{
@@ -296,7 +295,7 @@ namespace Civ4XMLEditor
 			}
 		}
 		
-		private void cbxCivAnarchyEconomicCivic_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivAnarchyEconomicCivic_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (anarchyEconomicCivic != cbxCivAnarchyEconomicCivic.Text)
 			{
@@ -306,7 +305,7 @@ namespace Civ4XMLEditor
 			}
 		}
 		
-		private void cbxCivAnarchyReligiousCivic_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivAnarchyReligiousCivic_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (anarchyReligiousCivic != cbxCivAnarchyReligiousCivic.Text)
 			{
@@ -337,7 +336,7 @@ namespace Civ4XMLEditor
 			
 			civInfosChanged = true;
 		}
-		private void btnCivAddToSelectedLeaders_Click(object sender, System.EventArgs e)
+		private void btnCivAddToSelectedLeaders_Click(object sender, EventArgs e)
 		{
 			if (lbCivLeaders.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -357,7 +356,7 @@ namespace Civ4XMLEditor
 			lbCivLeaders.SelectedIndex = -1;
 		}
 		
-		private void btnCivRemoveFromSelectedLeaders_Click(object sender, System.EventArgs e)
+		private void btnCivRemoveFromSelectedLeaders_Click(object sender, EventArgs e)
 		{
 			if (lbCivSelectedLeaders.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -374,7 +373,7 @@ namespace Civ4XMLEditor
 			lbCivSelectedLeaders.Items.RemoveAt(lbCivSelectedLeaders.SelectedIndex);
 			lbCivSelectedLeaders.SelectedIndex = -1;
 		}
-		private void lbCivSelectedLeaders_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void lbCivSelectedLeaders_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (lbCivSelectedLeaders.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -389,7 +388,7 @@ namespace Civ4XMLEditor
 			cbCivAvailableLeader.Checked = Convert.ToBoolean(Convert.ToInt32(civilizationDataLeader.SelectSingleNode("x:bLeaderAvailability", civInfosNS).InnerText));
 		}
 		
-		private void cbCivAvailableLeader_CheckedChanged(object sender, System.EventArgs e)
+		private void cbCivAvailableLeader_CheckedChanged(object sender, EventArgs e)
 		{
 			if (lbCivSelectedLeaders.SelectedIndex < 0 || lbCivilizations.SelectedIndex < 0)
 			{
@@ -408,7 +407,7 @@ namespace Civ4XMLEditor
 				civInfosChanged = true;
 			}
 		}
-		private void cbxCivSelectionSound_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivSelectionSound_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (lbCivilizations.SelectedIndex < 0)
 			{
@@ -417,7 +416,7 @@ namespace Civ4XMLEditor
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "CivilizationSelectionSound", cbxCivSelectionSound.Text);
 		}
 		
-		private void cbxCivActionSound_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbxCivActionSound_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (lbCivilizations.SelectedIndex < 0)
 			{
@@ -425,7 +424,7 @@ namespace Civ4XMLEditor
 			}
 			UpdateCivInfos(lbCivilizations.SelectedItem.ToString(), "CivilizationActionSound", cbxCivActionSound.Text);
 		}
-		private void aboutToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			frmAboutBox frm = new frmAboutBox();
 			
