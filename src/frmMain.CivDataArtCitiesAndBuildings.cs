@@ -510,8 +510,8 @@ namespace Civ4XMLEditor
             
 			if (frmNewOne.ShowDialog() == DialogResult.OK)
 			{
-				XmlNode ArtDefCivilizationNodes = artDefinesCivilization.SelectSingleNode("/x:Civ4ArtDefines/x:CivilizationArtInfos", artDefinesCivilizationNS);
-				XmlNode artDefineCivilizationNode = AddChildNode(artDefinesCivilization, ArtDefCivilizationNodes, "CivilizationArtInfo", "", "x-schema:CIV4ArtDefinesSchema.xml");
+				XmlNode artDefineCivilizationNodes = artDefinesCivilization.SelectSingleNode("/x:Civ4ArtDefines/x:CivilizationArtInfos", artDefinesCivilizationNS);
+				XmlNode artDefineCivilizationNode = AddChildNode(artDefinesCivilization, artDefineCivilizationNodes, "CivilizationArtInfo", "", "x-schema:CIV4ArtDefinesSchema.xml");
 				AddChildNode(artDefinesCivilization, artDefineCivilizationNode, "Type", frmNewOne.txtName.Text, "x-schema:CIV4ArtDefinesSchema.xml");
 				AddChildNode(artDefinesCivilization, artDefineCivilizationNode, "Button", "", "x-schema:CIV4ArtDefinesSchema.xml");
 				AddChildNode(artDefinesCivilization, artDefineCivilizationNode, "Path", "", "x-schema:CIV4ArtDefinesSchema.xml");
@@ -608,8 +608,8 @@ namespace Civ4XMLEditor
 				return;
 			}
 			XmlNode civInfoNode = civInfos.SelectSingleNode("/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']", civInfosNS);
-			XmlNode model = civInfoNode.SelectSingleNode("x:FreeBuildingClasses/x:FreeBuildingClass[x:BuildingClassType = '" + lbCivFreeBuildings.SelectedItem.ToString() + "']", civInfosNS);
-			cbCivFreeBuilding.Checked = Convert.ToBoolean(Convert.ToInt32(model.SelectSingleNode("x:bFreeBuildingClass", civInfosNS).InnerText));
+			XmlNode freeBuildingClassNode = civInfoNode.SelectSingleNode("x:FreeBuildingClasses/x:FreeBuildingClass[x:BuildingClassType = '" + lbCivFreeBuildings.SelectedItem.ToString() + "']", civInfosNS);
+			cbCivFreeBuilding.Checked = Convert.ToBoolean(Convert.ToInt32(freeBuildingClassNode.SelectSingleNode("x:bFreeBuildingClass", civInfosNS).InnerText));
 		}
 		private void btnCivAddToFreeBuildings_Click(object sender, EventArgs e)
 		{

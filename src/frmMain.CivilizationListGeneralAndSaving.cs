@@ -101,9 +101,9 @@ namespace Civ4XMLEditor
 
             lbCivFreeTechnologies.BeginUpdate();
             lbCivFreeTechnologies.Items.Clear();
-            foreach (XmlNode freeunit in civInfo.SelectNodes(@"x:FreeTechs/x:FreeTech/x:TechType", civInfosNS))
+            foreach (XmlNode freeTech in civInfo.SelectNodes(@"x:FreeTechs/x:FreeTech/x:TechType", civInfosNS))
             {
-                lbCivFreeTechnologies.Items.Add(freeunit.InnerText);
+                lbCivFreeTechnologies.Items.Add(freeTech.InnerText);
             }
             lbCivFreeTechnologies.EndUpdate();
 
@@ -114,8 +114,8 @@ namespace Civ4XMLEditor
             // civilization, both in the field and in its combo box.
             foreach (XmlNode civicType in civInfo.SelectNodes(@"x:InitialCivics/x:CivicType", civInfosNS))
             {
-                string CivicOptionType = gameInfoCivicInfos.SelectSingleNode(@"/x:Civ4CivicInfos/x:CivicInfos/x:CivicInfo[x:Type = '" + civicType.InnerText + "']/x:CivicOptionType", gameInfoCivicInfosNS).InnerText;
-                switch (CivicOptionType)
+                string civicOptionType = gameInfoCivicInfos.SelectSingleNode(@"/x:Civ4CivicInfos/x:CivicInfos/x:CivicInfo[x:Type = '" + civicType.InnerText + "']/x:CivicOptionType", gameInfoCivicInfosNS).InnerText;
+                switch (civicOptionType)
                 {
                     case "CIVICOPTION_GOVERNMENT":
                         this.initialGovernmentCivic = civicType.InnerText;
@@ -149,8 +149,8 @@ namespace Civ4XMLEditor
             // and the same carry-over applies to any category that is not listed.
             foreach (XmlNode civicType in civInfo.SelectNodes(@"x:AnarchyCivics/x:CivicType", civInfosNS))
             {
-                string CivicOptionType = gameInfoCivicInfos.SelectSingleNode(@"/x:Civ4CivicInfos/x:CivicInfos/x:CivicInfo[x:Type = '" + civicType.InnerText + "']/x:CivicOptionType", gameInfoCivicInfosNS).InnerText;
-                switch (CivicOptionType)
+                string civicOptionType = gameInfoCivicInfos.SelectSingleNode(@"/x:Civ4CivicInfos/x:CivicInfos/x:CivicInfo[x:Type = '" + civicType.InnerText + "']/x:CivicOptionType", gameInfoCivicInfosNS).InnerText;
+                switch (civicOptionType)
                 {
                     case "CIVICOPTION_GOVERNMENT":
                         this.anarchyGovernmentCivic = civicType.InnerText;
@@ -326,7 +326,7 @@ namespace Civ4XMLEditor
             if (iniFileChanged)
             {
                 string modFolderName;
-                bool protect = false;
+                bool iniTextChanged = false;
 
                 // The ini file is named after the mod folder, taken as the text after the last
                 // directory separator. For example, a mod path ending in \Mods\MyMod gives MyMod.ini.
@@ -370,7 +370,7 @@ namespace Civ4XMLEditor
                             // A key that is not yet in the file is appended on its own line at the
                             // end.
                             iniText = iniText + "\r\n" + iniRec.Key + " = " + iniRec.Value + "\r\n";
-                            protect = true;
+                            iniTextChanged = true;
                         }
                         else
                         {
@@ -388,13 +388,13 @@ namespace Civ4XMLEditor
                                 // Only the value is replaced, so the rest of the file keeps its
                                 // layout, including comments and other keys.
                                 iniText = iniText.Substring(0, start) + iniRec.Value + iniText.Substring(end);
-                                protect = true;
+                                iniTextChanged = true;
                             }
                         }
                     }
 
                     // The file is rewritten only when a key was added or a value differs.
-                    if (protect)
+                    if (iniTextChanged)
                     {
                         File.Delete(Path.Combine(currentModPath, modFolderName + ".ini"));
                         StreamWriter writer = File.CreateText(Path.Combine(currentModPath, modFolderName + ".ini"));
@@ -554,7 +554,7 @@ namespace Civ4XMLEditor
         /// name, both playable flags on, a free settler and palace, and one civic per category as
         /// both the initial and the anarchy civics.
         /// </summary>
-        private void AddNewCivilization(string CivName)
+        private void AddNewCivilization(string civName)
         {
             string shortname;
             XmlNode xmlRoot, xmlRootNode, xmlChildNode;
@@ -563,7 +563,7 @@ namespace Civ4XMLEditor
             // For example, "MYMOD_CIVILIZATION_ROME" with short name "MYMOD" gives "MYMOD_ROME"
             // and the key TXT_KEY_MYMOD_ROME_DESC. A name that ends in an underscore leaves
             // workName empty.
-            string workName = CivName.Substring(CivName.LastIndexOf("_") + 1);
+            string workName = civName.Substring(civName.LastIndexOf("_") + 1);
             if (txtGenShortName.Text.Length > 0)
             {
                 shortname = txtGenShortName.Text + "_" + workName;
@@ -578,7 +578,7 @@ namespace Civ4XMLEditor
             // Every element is created in the schema namespace used by the loaded file, so that
             // the lookups with the x prefix elsewhere in this form find the new nodes.
             xmlRootNode = AddChildNode(civInfos, xmlRoot, "CivilizationInfo", "", "x-schema:CIV4CivilizationsSchema.xml");
-            AddChildNode(civInfos, xmlRootNode, "Type", CivName, "x-schema:CIV4CivilizationsSchema.xml");
+            AddChildNode(civInfos, xmlRootNode, "Type", civName, "x-schema:CIV4CivilizationsSchema.xml");
             AddChildNode(civInfos, xmlRootNode, "Description", "TXT_KEY_" + shortname + "_DESC", "x-schema:CIV4CivilizationsSchema.xml");
             AddChildNode(civInfos, xmlRootNode, "ShortDescription", "TXT_KEY_" + shortname + "_SHORT_DESC", "x-schema:CIV4CivilizationsSchema.xml");
             AddChildNode(civInfos, xmlRootNode, "Adjective", "TXT_KEY_" + shortname + "_ADJECTIVE", "x-schema:CIV4CivilizationsSchema.xml");

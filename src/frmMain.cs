@@ -355,27 +355,27 @@ namespace Civ4XMLEditor {
       // Each civic is sorted into the initial and anarchy lists for its option category. A civic
       // with an unlisted category is skipped, and a civic without a CivicOptionType or Type
       // element makes SelectSingleNode return null and throws.
-      foreach (XmlNode aNode in gameInfoCivicInfos.SelectNodes("/x:Civ4CivicInfos/x:CivicInfos/x:CivicInfo", gameInfoCivicInfosNS)) {
-        switch (aNode.SelectSingleNode("x:CivicOptionType", gameInfoCivicInfosNS).InnerText) {
+      foreach (XmlNode civicInfo in gameInfoCivicInfos.SelectNodes("/x:Civ4CivicInfos/x:CivicInfos/x:CivicInfo", gameInfoCivicInfosNS)) {
+        switch (civicInfo.SelectSingleNode("x:CivicOptionType", gameInfoCivicInfosNS).InnerText) {
           case "CIVICOPTION_GOVERNMENT":
-            cbxCivInitialGovernmentCivic.Items.Add(aNode.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
-            cbxCivAnarchyGovernmentCivic.Items.Add(aNode.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
+            cbxCivInitialGovernmentCivic.Items.Add(civicInfo.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
+            cbxCivAnarchyGovernmentCivic.Items.Add(civicInfo.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
             break;
           case "CIVICOPTION_LEGAL":
-            cbxCivInitialLegalCivic.Items.Add(aNode.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
-            cbxCivAnarchyLegalCivic.Items.Add(aNode.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
+            cbxCivInitialLegalCivic.Items.Add(civicInfo.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
+            cbxCivAnarchyLegalCivic.Items.Add(civicInfo.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
             break;
           case "CIVICOPTION_LABOR":
-            cbxCivInitialLaborCivic.Items.Add(aNode.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
-            cbxCivAnarchyLaborCivic.Items.Add(aNode.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
+            cbxCivInitialLaborCivic.Items.Add(civicInfo.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
+            cbxCivAnarchyLaborCivic.Items.Add(civicInfo.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
             break;
           case "CIVICOPTION_ECONOMY":
-            cbxCivInitialEconomicCivic.Items.Add(aNode.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
-            cbxCivAnarchyEconomicCivic.Items.Add(aNode.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
+            cbxCivInitialEconomicCivic.Items.Add(civicInfo.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
+            cbxCivAnarchyEconomicCivic.Items.Add(civicInfo.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
             break;
           case "CIVICOPTION_RELIGION":
-            cbxCivInitialReligiousCivic.Items.Add(aNode.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
-            cbxCivAnarchyReligiousCivic.Items.Add(aNode.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
+            cbxCivInitialReligiousCivic.Items.Add(civicInfo.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
+            cbxCivAnarchyReligiousCivic.Items.Add(civicInfo.SelectSingleNode("x:Type", gameInfoCivicInfosNS).InnerText);
             break;
         }
       }
