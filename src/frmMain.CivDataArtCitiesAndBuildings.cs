@@ -18,13 +18,12 @@ namespace Civ4XMLEditor
 			XmlNode playerColorInfoNode = interfacePlayerColorInfos.SelectSingleNode("/x:Civ4PlayerColorInfos/x:PlayerColorInfos/x:PlayerColorInfo[x:Type = '" + cbxCivDefaultPlayerColorKey.Text + "']", interfacePlayerColorInfosNS);
 			if (playerColorInfoNode != null)
 			{
-				int iIndex;
-				iIndex = cbxCivPrimaryColor.FindStringExact(playerColorInfoNode.SelectSingleNode("x:ColorTypePrimary", interfacePlayerColorInfosNS).InnerText);
-				cbxCivPrimaryColor.SelectedIndex = iIndex;
-				iIndex = cbxCivSecondaryColor.FindStringExact(playerColorInfoNode.SelectSingleNode("x:ColorTypeSecondary", interfacePlayerColorInfosNS).InnerText);
-				cbxCivSecondaryColor.SelectedIndex = iIndex;
-				iIndex = cbxCivTextColor.FindStringExact(playerColorInfoNode.SelectSingleNode("x:TextColorType", interfacePlayerColorInfosNS).InnerText);
-				cbxCivTextColor.SelectedIndex = iIndex;
+				int index = cbxCivPrimaryColor.FindStringExact(playerColorInfoNode.SelectSingleNode("x:ColorTypePrimary", interfacePlayerColorInfosNS).InnerText);
+				cbxCivPrimaryColor.SelectedIndex = index;
+				index = cbxCivSecondaryColor.FindStringExact(playerColorInfoNode.SelectSingleNode("x:ColorTypeSecondary", interfacePlayerColorInfosNS).InnerText);
+				cbxCivSecondaryColor.SelectedIndex = index;
+				index = cbxCivTextColor.FindStringExact(playerColorInfoNode.SelectSingleNode("x:TextColorType", interfacePlayerColorInfosNS).InnerText);
+				cbxCivTextColor.SelectedIndex = index;
 			}
 			else
 			{
@@ -173,7 +172,7 @@ namespace Civ4XMLEditor
 			XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + cbxCivPrimaryColor.Text + "']", interfaceColorValsNS);
 			if (colorValNode != null)
 			{
-				lblCivPrimaryColor.BackColor = this.ConvertColorNodeToColor(colorValNode);
+				lblCivPrimaryColor.BackColor = ConvertColorNodeToColor(colorValNode);
 			}
 			else
 			{
@@ -187,7 +186,7 @@ namespace Civ4XMLEditor
 			XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + cbxCivSecondaryColor.Text + "']", interfaceColorValsNS);
 			if (colorValNode != null)
 			{
-				lblCivSecondaryColor.BackColor = this.ConvertColorNodeToColor(colorValNode);
+				lblCivSecondaryColor.BackColor = ConvertColorNodeToColor(colorValNode);
 			}
 			else
 			{
@@ -201,7 +200,7 @@ namespace Civ4XMLEditor
 			XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + cbxCivTextColor.Text + "']", interfaceColorValsNS);
 			if (colorValNode != null)
 			{
-				lblCivTextColor.BackColor = this.ConvertColorNodeToColor(colorValNode);
+				lblCivTextColor.BackColor = ConvertColorNodeToColor(colorValNode);
 			}
 			else
 			{
@@ -382,18 +381,10 @@ namespace Civ4XMLEditor
 			XmlNode colorValNode = interfaceColorVals.SelectSingleNode("/x:Civ4ColorVals/x:ColorVals/x:ColorVal[x:Type = '" + colorName + "']", interfaceColorValsNS);
 			if (colorValNode != null && ConvertColorNodeToColor(colorValNode) != newColor)
 			{
-				double val;
-				val = (Convert.ToDouble(newColor.R) / 255d);
-				colorValNode.SelectSingleNode("x:fRed", interfaceColorValsNS).InnerText = val.ToString("0.000");
-				
-				val = (Convert.ToDouble(newColor.G) / 255d);
-				colorValNode.SelectSingleNode("x:fGreen", interfaceColorValsNS).InnerText = val.ToString("0.000");
-				
-				val = (Convert.ToDouble(newColor.B) / 255d);
-				colorValNode.SelectSingleNode("x:fBlue", interfaceColorValsNS).InnerText = val.ToString("0.000");
-				
-				val = (Convert.ToDouble(newColor.A) / 255d);
-				colorValNode.SelectSingleNode("x:fAlpha", interfaceColorValsNS).InnerText = val.ToString("0.000");
+				colorValNode.SelectSingleNode("x:fRed", interfaceColorValsNS).InnerText = (newColor.R / 255d).ToString("0.000");
+				colorValNode.SelectSingleNode("x:fGreen", interfaceColorValsNS).InnerText = (newColor.G / 255d).ToString("0.000");
+				colorValNode.SelectSingleNode("x:fBlue", interfaceColorValsNS).InnerText = (newColor.B / 255d).ToString("0.000");
+				colorValNode.SelectSingleNode("x:fAlpha", interfaceColorValsNS).InnerText = (newColor.A / 255d).ToString("0.000");
 				
 				interfaceColorValsChanged = true;
 			}
@@ -404,15 +395,10 @@ namespace Civ4XMLEditor
 			XmlNode colorValNode = AddChildNode(interfaceColorVals, colorValNodes, "ColorVal", "", "x-schema:CIV4InterfaceSchema.xml");
 
 			AddChildNode(interfaceColorVals, colorValNode, "Type", colorName, "x-schema:CIV4InterfaceSchema.xml");
-			double val;
-			val = (Convert.ToDouble(newColor.R) / 255d);
-			AddChildNode(interfaceColorVals, colorValNode, "fRed", val.ToString("0.000"), "x-schema:CIV4InterfaceSchema.xml");
-			val = (Convert.ToDouble(newColor.G) / 255d);
-			AddChildNode(interfaceColorVals, colorValNode, "fGreen", val.ToString("0.000"), "x-schema:CIV4InterfaceSchema.xml");
-			val = (Convert.ToDouble(newColor.B) / 255d);
-			AddChildNode(interfaceColorVals, colorValNode, "fBlue", val.ToString("0.000"), "x-schema:CIV4InterfaceSchema.xml");
-			val = (Convert.ToDouble(newColor.A) / 255d);
-			AddChildNode(interfaceColorVals, colorValNode, "fAlpha", val.ToString("0.000"), "x-schema:CIV4InterfaceSchema.xml");
+			AddChildNode(interfaceColorVals, colorValNode, "fRed", (newColor.R / 255d).ToString("0.000"), "x-schema:CIV4InterfaceSchema.xml");
+			AddChildNode(interfaceColorVals, colorValNode, "fGreen", (newColor.G / 255d).ToString("0.000"), "x-schema:CIV4InterfaceSchema.xml");
+			AddChildNode(interfaceColorVals, colorValNode, "fBlue", (newColor.B / 255d).ToString("0.000"), "x-schema:CIV4InterfaceSchema.xml");
+			AddChildNode(interfaceColorVals, colorValNode, "fAlpha", (newColor.A / 255d).ToString("0.000"), "x-schema:CIV4InterfaceSchema.xml");
 			interfaceColorValsChanged = true;
 		}
 		private void btnCivCityAdd_Click(object sender, EventArgs e)
@@ -554,8 +540,7 @@ namespace Civ4XMLEditor
 			{
 				return;
 			}
-			XmlNode textNode;
-			textNode = baseDoc.SelectSingleNode("/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']/x:English", baseNS);
+			XmlNode textNode = baseDoc.SelectSingleNode("/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']/x:English", baseNS);
 			
 			if ((textNode != null) && (textNode.InnerText.Equals(value)))
 			{

@@ -21,11 +21,9 @@ namespace Civ4XMLEditor
             // cleared or refilled, so there is nothing to show.
             if (lbCivilizations.SelectedIndex < 0) { return; }
 
-            XmlNode civInfo;
-
             // Finds the CivilizationInfo whose Type equals the selected list entry. Every field
             // read below expects that node and each child it names to exist.
-            civInfo = civInfos.SelectSingleNode(@"/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']", civInfosNS);
+            XmlNode civInfo = civInfos.SelectSingleNode(@"/x:Civ4CivilizationInfos/x:CivilizationInfos/x:CivilizationInfo[x:Type = '" + lbCivilizations.SelectedItem.ToString() + "']", civInfosNS);
 
             txtCivDescriptionKey.Text = civInfo.SelectSingleNode(@"x:Description", civInfosNS).InnerText;
             // Objects text is looked up in the mod's file first and then in the base game's, so a
@@ -118,27 +116,27 @@ namespace Civ4XMLEditor
                 switch (civicOptionType)
                 {
                     case "CIVICOPTION_GOVERNMENT":
-                        this.initialGovernmentCivic = civicType.InnerText;
+                        initialGovernmentCivic = civicType.InnerText;
                         index = cbxCivInitialGovernmentCivic.FindStringExact(civicType.InnerText);
                         cbxCivInitialGovernmentCivic.SelectedIndex = index;
                         break;
                     case "CIVICOPTION_LEGAL":
-                        this.initialLegalCivic = civicType.InnerText;
+                        initialLegalCivic = civicType.InnerText;
                         index = cbxCivInitialLegalCivic.FindStringExact(civicType.InnerText);
                         cbxCivInitialLegalCivic.SelectedIndex = index;
                         break;
                     case "CIVICOPTION_LABOR":
-                        this.initialLaborCivic = civicType.InnerText;
+                        initialLaborCivic = civicType.InnerText;
                         index = cbxCivInitialLaborCivic.FindStringExact(civicType.InnerText);
                         cbxCivInitialLaborCivic.SelectedIndex = index;
                         break;
                     case "CIVICOPTION_ECONOMY":
-                        this.initialEconomicCivic = civicType.InnerText;
+                        initialEconomicCivic = civicType.InnerText;
                         index = cbxCivInitialEconomicCivic.FindStringExact(civicType.InnerText);
                         cbxCivInitialEconomicCivic.SelectedIndex = index;
                         break;
                     case "CIVICOPTION_RELIGION":
-                        this.initialReligiousCivic = civicType.InnerText;
+                        initialReligiousCivic = civicType.InnerText;
                         index = cbxCivInitialReligiousCivic.FindStringExact(civicType.InnerText);
                         cbxCivInitialReligiousCivic.SelectedIndex = index;
                         break;
@@ -153,27 +151,27 @@ namespace Civ4XMLEditor
                 switch (civicOptionType)
                 {
                     case "CIVICOPTION_GOVERNMENT":
-                        this.anarchyGovernmentCivic = civicType.InnerText;
+                        anarchyGovernmentCivic = civicType.InnerText;
                         index = cbxCivAnarchyGovernmentCivic.FindStringExact(civicType.InnerText);
                         cbxCivAnarchyGovernmentCivic.SelectedIndex = index;
                         break;
                     case "CIVICOPTION_LEGAL":
-                        this.anarchyLegalCivic = civicType.InnerText;
+                        anarchyLegalCivic = civicType.InnerText;
                         index = cbxCivAnarchyLegalCivic.FindStringExact(civicType.InnerText);
                         cbxCivAnarchyLegalCivic.SelectedIndex = index;
                         break;
                     case "CIVICOPTION_LABOR":
-                        this.anarchyLaborCivic = civicType.InnerText;
+                        anarchyLaborCivic = civicType.InnerText;
                         index = cbxCivAnarchyLaborCivic.FindStringExact(civicType.InnerText);
                         cbxCivAnarchyLaborCivic.SelectedIndex = index;
                         break;
                     case "CIVICOPTION_ECONOMY":
-                        this.anarchyEconomicCivic = civicType.InnerText;
+                        anarchyEconomicCivic = civicType.InnerText;
                         index = cbxCivAnarchyEconomicCivic.FindStringExact(civicType.InnerText);
                         cbxCivAnarchyEconomicCivic.SelectedIndex = index;
                         break;
                     case "CIVICOPTION_RELIGION":
-                        this.anarchyReligiousCivic = civicType.InnerText;
+                        anarchyReligiousCivic = civicType.InnerText;
                         index = cbxCivAnarchyReligiousCivic.FindStringExact(civicType.InnerText);
                         cbxCivAnarchyReligiousCivic.SelectedIndex = index;
                         break;
@@ -204,10 +202,10 @@ namespace Civ4XMLEditor
         {
             if (modDoc != null)
             {
-                XmlElement modTextInfo = (XmlElement)modDoc.SelectSingleNode(@"/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']", modNS);
+                XmlNode modTextInfo = modDoc.SelectSingleNode(@"/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']", modNS);
                 if (modTextInfo == null)
                 {
-                    XmlElement baseTextInfo = (XmlElement)baseDoc.SelectSingleNode(@"/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']", baseNS);
+                    XmlNode baseTextInfo = baseDoc.SelectSingleNode(@"/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']", baseNS);
                     if (baseTextInfo == null) { return ""; }
                     return baseTextInfo.SelectSingleNode(@"x:English", baseNS).InnerText;
                 }
@@ -220,7 +218,7 @@ namespace Civ4XMLEditor
             }
             else
             {
-                XmlElement baseTextInfo = (XmlElement)baseDoc.SelectSingleNode(@"/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']", baseNS);
+                XmlNode baseTextInfo = baseDoc.SelectSingleNode(@"/x:Civ4GameText/x:TEXT[x:Tag = '" + key + "']", baseNS);
                 if (baseTextInfo == null) { return ""; }
                 return baseTextInfo.SelectSingleNode(@"x:English", baseNS).InnerText;
             }
@@ -543,7 +541,7 @@ namespace Civ4XMLEditor
             {
                 // The name is added to the list even if it is already there, and a second
                 // CivilizationInfo with the same Type is then created.
-                this.lbCivilizations.Items.Add(frmNn.txtName.Text);
+                lbCivilizations.Items.Add(frmNn.txtName.Text);
                 AddNewCivilization(frmNn.txtName.Text);
             }
             frmNn.Dispose();

@@ -128,8 +128,8 @@ namespace Civ4XMLEditor
 			// The new FreeTech gets TechType and bFreeTech children, with bFreeTech set to 1. This
 			// is the same shape that lbCivFreeTechnologies_SelectedIndexChanged reads back.
 			XmlNode civilizationDataTechnology = AddChildNode(civInfos, civilizationData, "FreeTech", "", "x-schema:CIV4CivilizationsSchema.xml");
-			XmlNode civilizationDataTechnologyType = AddChildNode(civInfos, civilizationDataTechnology, "TechType", lbCivTechnologies.SelectedItem.ToString(), "x-schema:CIV4CivilizationsSchema.xml");
-			XmlNode civilizationDataTechnologyBoolean = AddChildNode(civInfos, civilizationDataTechnology, "bFreeTech", "1", "x-schema:CIV4CivilizationsSchema.xml");
+			AddChildNode(civInfos, civilizationDataTechnology, "TechType", lbCivTechnologies.SelectedItem.ToString(), "x-schema:CIV4CivilizationsSchema.xml");
+			AddChildNode(civInfos, civilizationDataTechnology, "bFreeTech", "1", "x-schema:CIV4CivilizationsSchema.xml");
 
 			civInfosChanged = true;
 			
@@ -347,8 +347,8 @@ namespace Civ4XMLEditor
 			// A new Leader is added with bLeaderAvailability set to 1. Adding the same leader
 			// twice creates duplicate nodes, and removal later deletes only the first match.
 			XmlNode civilizationDataLeader = AddChildNode(civInfos, civilizationData, "Leader", "", "x-schema:CIV4CivilizationsSchema.xml");
-			XmlNode civilizationDataLeaderName = AddChildNode(civInfos, civilizationDataLeader, "LeaderName", lbCivLeaders.SelectedItem.ToString(), "x-schema:CIV4CivilizationsSchema.xml");
-			XmlNode civilizationDataLeaderBoolean = AddChildNode(civInfos, civilizationDataLeader, "bLeaderAvailability", "1", "x-schema:CIV4CivilizationsSchema.xml");
+			AddChildNode(civInfos, civilizationDataLeader, "LeaderName", lbCivLeaders.SelectedItem.ToString(), "x-schema:CIV4CivilizationsSchema.xml");
+			AddChildNode(civInfos, civilizationDataLeader, "bLeaderAvailability", "1", "x-schema:CIV4CivilizationsSchema.xml");
 
 			civInfosChanged = true;
 			

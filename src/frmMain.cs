@@ -76,8 +76,7 @@ namespace Civ4XMLEditor {
 
 	public frmMain() {
 	  InitializeComponent();
-	  Civ4XMLEditor.Properties.Settings settings = new Civ4XMLEditor.Properties.Settings();
-      mainGameFolder = settings.Civ4RootDirectory;
+      mainGameFolder = new Settings().Civ4RootDirectory;
 	}
 
     private void frmMain_Load(object sender, EventArgs e) {
