@@ -522,29 +522,29 @@ namespace Civ4XMLEditor
         private void btnCivAdd_Click(object sender, EventArgs e)
         {
             if (civInfos == null) { return; }
-            frmNewName frmNn = new frmNewName();
-            frmNn.PropName = "Civilization";
+            frmNewName frmNewOne = new frmNewName();
+            frmNewOne.PropName = "Civilization";
             // Give them an obvious starting point with CIVILIZATION_ at the start.
             if (txtGenShortName.Text.Length > 0)
             {
                 // The prefix matches the one AddNewCivilization strips, so everything after the
                 // last underscore becomes the civilization's own name.
-                frmNn.txtName.Text = txtGenShortName.Text + "_CIVILIZATION_";
+                frmNewOne.txtName.Text = txtGenShortName.Text + "_CIVILIZATION_";
             }
             else
             {
-                frmNn.txtName.Text = "CIVILIZATION_";
+                frmNewOne.txtName.Text = "CIVILIZATION_";
             }
             // Puts the caret at the end so the user can type the name straight after the prefix.
-            frmNn.txtName.SelectionStart = frmNn.txtName.Text.Length;
-            if (frmNn.ShowDialog() == DialogResult.OK)
+            frmNewOne.txtName.SelectionStart = frmNewOne.txtName.Text.Length;
+            if (frmNewOne.ShowDialog() == DialogResult.OK)
             {
                 // The name is added to the list even if it is already there, and a second
                 // CivilizationInfo with the same Type is then created.
-                lbCivilizations.Items.Add(frmNn.txtName.Text);
-                AddNewCivilization(frmNn.txtName.Text);
+                lbCivilizations.Items.Add(frmNewOne.txtName.Text);
+                AddNewCivilization(frmNewOne.txtName.Text);
             }
-            frmNn.Dispose();
+            frmNewOne.Dispose();
         }
 
         /// <summary>
